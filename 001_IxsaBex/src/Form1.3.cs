@@ -1,0 +1,885 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Microsoft.Win32;
+
+namespace IxsaBex {
+    public partial class Form1:Form {
+        /// <summary>
+        /// Applies the edited colours. It clears every stored theme colour, then writes only the
+        /// entries whose themecolor[i, 3] flag is 1. An unticked entry therefore ends up removed,
+        /// not left at its old value. BaseHue and the taskbar values come after that.
+        /// </summary>
+        private void myTheme() {
+            byte p;
+            byte q;
+            byte r;
+
+            // Protect Saturation
+            Microsoft.Win32.RegistryKey Key0 = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(
+              "Software\\Microsoft\\Color", true
+                );
+            // Indexes 0 to 6 live under Today\Max. Index 7 lives under LocalMachine Color. The
+            // order must match the themecolor rows and the list in readregistry.
+            string[] colorname = new string[8] { "Color_TitleFlatCenter", "Color_SoftkeyFlatCenter", "Color_CaptionFlat", "Color_Highlight", "Color_CommandBarText_Highlight", "Color_CommandBarText", "Color_NavBarText_Highlight", "9" };
+
+            Int32 mysat = Convert.ToInt16(numericUpDown1.Value);
+            Int32 mysat1 = (Int32)Key0.GetValue("BaseHue");
+            // When the chosen hue equals the stored one, BaseHue is first set to 1024. That way
+            // the write further down always stores a value different from what is there at that
+            // moment.
+            if (mysat == mysat1) {
+                Key0.SetValue("BaseHue", 1024, Microsoft.Win32.RegistryValueKind.DWord);
+            }
+
+            Key0 = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(
+            "Software\\Microsoft\\Today\\Max", true
+              );
+
+            // The Max key is created on first use so that the deletes and writes below have a key
+            // to work on.
+            if (Key0 == null) {
+                Key0 = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(
+                "Software\\Microsoft\\Today", true
+                  );
+                Key0.CreateSubKey("Max");
+                Key0 = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(
+                "Software\\Microsoft\\Today\\Max", true
+                  );
+            }
+
+            // For k from 0 to 6 the deletes hit Today\Max. At k == 7 the key is switched, so "9"
+            // is deleted from LocalMachine Color. Passing false means a missing value is not an
+            // error.
+            for (int k = 0; k < 8; k++) {
+                if (k == 7) {
+                    Key0 = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(
+                    "Software\\Microsoft\\Color", true
+                        );
+                }
+                Key0.DeleteValue(colorname[k], false);
+            }
+            Key0 = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(
+              "Software\\Microsoft\\Today\\Max", true
+                );
+            for (int i = 0; i < 7; i++) {
+                if (themecolor[i, 3] == 1) {
+                    p = Convert.ToByte(themecolor[i, 0]);
+                    q = Convert.ToByte(themecolor[i, 1]);
+                    r = Convert.ToByte(themecolor[i, 2]);
+                    // Stored as four bytes: red, green, blue, then zero. readregistry reads back
+                    // only the first three.
+                    Key0.SetValue(colorname[i], new byte[4] { p, q, r, 0x00 }, Microsoft.Win32.RegistryValueKind.Binary);
+                }
+            }
+            // Selecting "Max" as the skin is what makes readregistry load these colours on the
+            // next start.
+            Key0 = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(
+            "Software\\Microsoft\\Today", true
+              );
+            Key0.SetValue("Skin", "Max", Microsoft.Win32.RegistryValueKind.String);
+            Key0 = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(
+            "Software\\Microsoft\\Color", true
+              );
+            mysat = Convert.ToInt16(numericUpDown1.Value);
+            Key0.SetValue("BaseHue", mysat, Microsoft.Win32.RegistryValueKind.DWord);
+            MessageBox.Show("Activated Successfully");
+
+            // change title color
+            if (themecolor[7, 3] == 1) {
+                p = Convert.ToByte(themecolor[7, 0]);
+                q = Convert.ToByte(themecolor[7, 1]);
+                r = Convert.ToByte(themecolor[7, 2]);
+                // Key0 still points at LocalMachine Color here, so "9" is written to the same key
+                // that readregistry reads for index 7.
+                Key0.SetValue(colorname[7], new byte[4] { p, q, r, 0x00 }, Microsoft.Win32.RegistryValueKind.Binary);
+            }
+
+            // task bar
+            Key0 = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(
+            "Software\\HTC\\TaskManager", true
+              );
+
+            int tmpval;
+            if (themecolor[8, 3] == 1) {
+                // Packs the colour as red + green*256 + blue*65536. For example, 10,20,30 becomes
+                // 10 + 5120 + 1966080 = 1971200.
+                tmpval = themecolor[8, 0] + themecolor[8, 1] * 256 + themecolor[8, 2] * 256 * 256;
+                // Up and Down get the same value. readregistry reads only ManilaCustomHlUp back
+                // for index 8.
+                Key0.SetValue("ManilaCustomHlDown", tmpval, Microsoft.Win32.RegistryValueKind.DWord);
+                Key0.SetValue("ManilaCustomHlUp", tmpval, Microsoft.Win32.RegistryValueKind.DWord);
+            }
+            if (themecolor[9, 3] == 1) {
+                tmpval = themecolor[9, 0] + themecolor[9, 1] * 256 + themecolor[9, 2] * 256 * 256;
+                Key0.SetValue("ManilaCustomText", tmpval, Microsoft.Win32.RegistryValueKind.DWord);
+            }
+            Key0.Close();
+        }
+
+        /// <summary>
+        /// Writes the home title text and its font size into the manila file, in place. Every
+        /// offset is a fixed byte count from the matched labels.
+        /// </summary>
+        private void myPText_Click(object sender, EventArgs e) {
+            // Write My Selection
+            int HomeIcon;
+            Stream fs;
+
+            string manilafile = "\\Windows\\1c684cd8_manila";
+            FileInfo fileATTR = new FileInfo(manilafile);
+
+            try {
+                // Clears read-only and similar attributes so the file can be opened for writing.
+                // If that fails, nothing is changed.
+                fileATTR.Attributes = FileAttributes.Normal;
+            } catch {
+                MessageBox.Show("File cannot be updated.");
+                return;
+            }
+
+            int mylength;
+            string tbstr = textBox2.Text;
+            string spacestr = "";
+            // Pads on the left with spaces to exactly 20 characters. "Home" becomes 16 spaces
+            // followed by "Home". Text longer than 20 is cut, because only the first 20 characters
+            // are written.
+            mylength = 20 - tbstr.Length;
+            if (tbstr.Length < 20) {
+                for (int i = 0; i < mylength; i++) {
+                    spacestr += " ";
+                }
+                tbstr = spacestr + tbstr;
+            }
+            char[] tempvar = tbstr.ToCharArray();
+            String str = "";
+
+            try {
+                fs = System.IO.File.Open(manilafile, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite);
+                // The first byte is read and ignored before the scan starts.
+                HomeIcon = fs.ReadByte();
+            } catch {
+                MessageBox.Show("File cannot be updated.");
+                return;
+            }
+            do {
+                HomeIcon = fs.ReadByte();
+                char c = Convert.ToChar(HomeIcon);
+                str = Convert.ToString(c);
+                // The label is stored with two bytes per character. After the "M" match, each step
+                // skips one byte and keeps the next, which builds "MyText" from every other byte.
+                if (str == "M") {
+                    for (int j = 0; j < 5; j++) {
+                        fs.ReadByte();
+                        HomeIcon = fs.ReadByte();
+                        c = Convert.ToChar(HomeIcon);
+                        str += Convert.ToString(c);
+                    }
+                    if (str == "MyText") {
+                        // skip
+                        for (int k = 0; k < 211; k++) {
+                            fs.ReadByte();
+                        }
+                        for (int k = 0; k < 20; k++) {
+                            // Each character is written as its low byte followed by 0x00. A
+                            // character above 255 makes Convert.ToByte throw.
+                            byte tempchar = Convert.ToByte(tempvar[k]);
+                            fs.WriteByte(tempchar);
+                            fs.WriteByte(0x00);
+                        }
+                        // Steps over one byte after the 40-byte text field. The font size search
+                        // starts from the next byte.
+                        fs.ReadByte();
+                        // font size
+                        for (int a = 0; a < 300; a++) {
+                            fs.ReadByte();
+                            HomeIcon = fs.ReadByte();
+                            c = Convert.ToChar(HomeIcon);
+                            str = Convert.ToString(c);
+                            if (str == "F") {
+                                for (int j = 0; j < 8; j++) {
+                                    fs.ReadByte();
+                                    HomeIcon = fs.ReadByte();
+                                    c = Convert.ToChar(HomeIcon);
+                                    str += Convert.ToString(c);
+                                }
+                                if (str == "Font Size") {
+                                    // skip
+                                    for (int k = 0; k < 15; k++) {
+                                        fs.ReadByte();
+                                    }
+                                    byte tempbyte = Convert.ToByte(numericUpDown8.Value);
+                                    fs.WriteByte(tempbyte);
+                                    fs.Close();
+                                    MessageBox.Show("Successfully changed");
+                                    return;
+                                }
+
+                            }
+                        }
+                    }
+
+                }
+            }
+            while (HomeIcon != -1);
+        }
+
+        /// <summary>
+        /// Reads the title text and font size back. It uses the same offsets as myPText_Click, so
+        /// the two methods must change together.
+        /// </summary>
+        private void myPRead_Click(object sender, EventArgs e) {
+            int HomeIcon;
+            Stream fs;
+
+            string manilafile = "\\Windows\\1c684cd8_manila";
+            FileInfo fileATTR = new FileInfo(manilafile);
+
+            try {
+                fileATTR.Attributes = FileAttributes.Normal;
+            } catch {
+                MessageBox.Show("File cannot be read.");
+                return;
+            }
+
+            string filenam;
+
+            try {
+                fs = System.IO.File.Open(manilafile, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite);
+                HomeIcon = fs.ReadByte();
+            } catch {
+                MessageBox.Show("File cannot be read.");
+                return;
+            }
+            do {
+                HomeIcon = fs.ReadByte();
+                char c = Convert.ToChar(HomeIcon);
+                filenam = Convert.ToString(c);
+                if (filenam == "M") {
+                    for (int j = 0; j < 5; j++) {
+                        fs.ReadByte();
+                        HomeIcon = fs.ReadByte();
+                        c = Convert.ToChar(HomeIcon);
+                        filenam += Convert.ToString(c);
+                    }
+                    if (filenam == "MyText") {
+                        // skip
+                        for (int k = 0; k < 211; k++) {
+                            fs.ReadByte();
+                        }
+                        char[] tempchar = new char[20];
+                        string filec = "";
+                        for (int k = 0; k < 20; k++) {
+                            // Keeps the low byte of each two-byte character and skips the zero
+                            // byte. Trim removes the padding added when writing.
+                            tempchar[k] = Convert.ToChar(fs.ReadByte());
+                            fs.ReadByte();
+                            filec += Convert.ToString(tempchar[k]);
+                        }
+                        textBox2.Text = filec.Trim();
+                        fs.ReadByte();
+                        // font size
+                        for (int a = 0; a < 300; a++) {
+                            fs.ReadByte();
+                            HomeIcon = fs.ReadByte();
+                            c = Convert.ToChar(HomeIcon);
+                            filenam = Convert.ToString(c);
+                            if (filenam == "F") {
+                                for (int j = 0; j < 8; j++) {
+                                    fs.ReadByte();
+                                    HomeIcon = fs.ReadByte();
+                                    c = Convert.ToChar(HomeIcon);
+                                    filenam += Convert.ToString(c);
+                                }
+                                if (filenam == "Font Size") {
+                                    // skip
+                                    for (int k = 0; k < 15; k++) {
+                                        fs.ReadByte();
+                                    }
+                                    // The font size is a single byte, so it is always between 0
+                                    // and 255.
+                                    numericUpDown8.Value = fs.ReadByte();
+                                    fs.Close();
+                                    return;
+                                }
+
+                            }
+                        }
+                    }
+
+                }
+            }
+            while (HomeIcon != -1);
+        }
+
+        private void numericUpDown1_ValueChanged(object sender, System.EventArgs e) {
+            // Maps the hue range 0 to 513 onto 0 to 460 pixels for the pointer. For example, 256
+            // gives 460*256/513, about 229.5, and the cast truncates that to 229.
+            int movepoint = (int)((decimal)460 * (numericUpDown1.Value / 513));
+            myPointer.Location = new Point(movepoint, 146);
+        }
+
+        private void numericUpDown2_ValueChanged(object sender, System.EventArgs e) {
+            int myred = Convert.ToInt16(this.numericUpDown2.Value);
+            int mygreen = Convert.ToInt16(this.numericUpDown3.Value);
+            int myblue = Convert.ToInt16(this.numericUpDown4.Value);
+            this.myTaskColor.BackColor = System.Drawing.Color.FromArgb(myred, mygreen, myblue);
+            // Only the component that changed is stored, in the row chosen in comboBox8. The other
+            // two handlers below do the same for green and blue.
+            this.themecolor[this.comboBox8.SelectedIndex, 0] = myred;
+        }
+
+        private void numericUpDown3_ValueChanged(object sender, System.EventArgs e) {
+            int myred = Convert.ToInt16(this.numericUpDown2.Value);
+            int mygreen = Convert.ToInt16(this.numericUpDown3.Value);
+            int myblue = Convert.ToInt16(this.numericUpDown4.Value);
+            this.myTaskColor.BackColor = System.Drawing.Color.FromArgb(myred, mygreen, myblue);
+            this.themecolor[this.comboBox8.SelectedIndex, 1] = mygreen;
+        }
+
+        private void numericUpDown4_ValueChanged(object sender, System.EventArgs e) {
+            int myred = Convert.ToInt16(this.numericUpDown2.Value);
+            int mygreen = Convert.ToInt16(this.numericUpDown3.Value);
+            int myblue = Convert.ToInt16(this.numericUpDown4.Value);
+            this.myTaskColor.BackColor = System.Drawing.Color.FromArgb(myred, mygreen, myblue);
+            this.themecolor[this.comboBox8.SelectedIndex, 2] = myblue;
+        }
+
+        private void checkBox4_CheckStateChanged(object sender, System.EventArgs e) {
+            if (this.checkBox4.Checked) {
+                // A flag of 1 tells myTheme to write this entry. A flag of 0 leaves it deleted.
+                this.themecolor[this.comboBox8.SelectedIndex, 3] = 1;
+            } else {
+                this.themecolor[this.comboBox8.SelectedIndex, 3] = 0;
+            }
+        }
+
+        private void myColorActivate_Click(object sender, System.EventArgs e) {
+            this.myTheme();
+        }
+
+        private void numericUpDown9_ValueChanged(object sender, System.EventArgs e) {
+            int myred = Convert.ToInt16(this.numericUpDown9.Value);
+            int mygreen = Convert.ToInt16(this.numericUpDown10.Value);
+            int myblue = Convert.ToInt16(this.numericUpDown11.Value);
+            this.myFontColor.BackColor = System.Drawing.Color.FromArgb(myred, mygreen, myblue);
+        }
+
+        private void numericUpDown10_ValueChanged(object sender, System.EventArgs e) {
+            int myred = Convert.ToInt16(this.numericUpDown9.Value);
+            int mygreen = Convert.ToInt16(this.numericUpDown10.Value);
+            int myblue = Convert.ToInt16(this.numericUpDown11.Value);
+            this.myFontColor.BackColor = System.Drawing.Color.FromArgb(myred, mygreen, myblue);
+        }
+
+        private void numericUpDown11_ValueChanged(object sender, System.EventArgs e) {
+            int myred = Convert.ToInt16(this.numericUpDown9.Value);
+            int mygreen = Convert.ToInt16(this.numericUpDown10.Value);
+            int myblue = Convert.ToInt16(this.numericUpDown11.Value);
+            this.myFontColor.BackColor = System.Drawing.Color.FromArgb(myred, mygreen, myblue);
+        }
+
+        private void startmenu_classic_CheckedChanged(object sender, EventArgs e) {
+            // setregistry disables both buttons when it fails and then sets Checked. This guard
+            // keeps that change from writing to the registry.
+            if (!startmenu_classic.Enabled) return;
+            RegistryKey Key5 = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(
+                            "Software\\HTC\\EnlargeMenu", true
+                                );
+            Key5.SetValue("EnableManilaStartMenu", 0, RegistryValueKind.DWord);
+            Key5 = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(
+            "Software\\HTC\\Manila", true
+                );
+            Key5.SetValue("Manila://programs.page.hidden", 0, RegistryValueKind.DWord);
+            Key5.SetValue("EnableStartMenu", 0, RegistryValueKind.DWord);
+            string startpath = rootpath + "\\Settings\\Classic";
+
+            // Copies every file from the Classic settings folder into Windows.
+            FileCopy(startpath, @"Windows", @"*.*", false, this.progressBar3);
+            this.progressBar3.Value = 0;
+        }
+
+        private void startmenu_custom_CheckedChanged(object sender, EventArgs e) {
+            if (!startmenu_custom.Enabled) return;
+            RegistryKey Key5 = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(
+              "Software\\HTC\\EnlargeMenu", true
+                );
+            Key5.SetValue("EnableManilaStartMenu", 1, RegistryValueKind.DWord);
+            Key5 = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(
+            "Software\\HTC\\Manila", true
+                );
+            Key5.SetValue("Manila://programs.page.hidden", 1, RegistryValueKind.DWord);
+            Key5.SetValue("EnableStartMenu", 1, RegistryValueKind.DWord);
+            string startpath = rootpath + "\\Settings\\Custom";
+
+            FileCopy(startpath, "Windows", "*.*", false, this.progressBar3);
+            this.progressBar3.Value = 0;
+        }
+
+        private void WM65registry() {
+            RegistryKey Key5 = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(
+            @"Software\Microsoft\Today\Max", true
+                );
+
+            try {
+                RegistryKey Key6 = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(
+                @"Software\Microsoft\Today\TaskBar", true
+                    );
+                // On the first run, the current theme image paths are saved under Max before
+                // anything changes them.
+                if ((int)Key5.GetValue("Firstime") == 1) {
+                    Key5.SetValue("WM6.5path1", (string)Key6.GetValue("TaskBarThemeImage"), Microsoft.Win32.RegistryValueKind.String);
+                    Key6 = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(
+                    @"Software\Microsoft\Today\SoftKeyBar", true
+                        );
+                    Key5.SetValue("WM6.5path2", (string)Key6.GetValue("SoftKeyBarThemeImage"), Microsoft.Win32.RegistryValueKind.String);
+                }
+                Key6.Close();
+            } catch {
+                myWM65Convert.Enabled = false;
+                myWM65Reset.Enabled = false;
+                comboBox10.Enabled = false;
+                comboBox11.Enabled = false;
+                comboBox12.Enabled = false;
+                checkBox7.Enabled = false;
+                checkBox8.Enabled = false;
+                checkBox9.Enabled = false;
+            }
+
+            Key5.Close();
+        }
+
+        /// <summary>
+        /// Sets the start menu buttons from the registry. On the first run it also saves the
+        /// current 22bb3b19_manila into the folder of the active style.
+        /// </summary>
+        private void setregistry() {
+            string filename;
+            // Start Menu
+            Microsoft.Win32.RegistryKey Key5 = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(
+              @"Software\HTC\EnlargeMenu", false
+                );
+            try {
+                int mystartmenu = (int)Key5.GetValue("EnableManilaStartMenu");
+                if (mystartmenu == 0) {
+                    startmenu_classic.Checked = true;
+                } else {
+                    startmenu_custom.Checked = true;
+                }
+
+                // Firstfime
+                Key5 = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(
+                @"Software\Microsoft\Today\Max", true
+                    );
+                int minit = (System.Convert.ToInt16(Key5.GetValue("Firstime")));
+                if (minit == 1) {
+                    filename = rootpath + "\\Settings\\Registry.txt";
+                    // Removes any leftover Registry.txt on the first run.
+                    if (File.Exists(filename)) File.Delete(filename);
+                    if (mystartmenu == 0) {
+                        string startpath = rootpath + "\\Settings\\Classic";
+
+                        // The folder arguments are reversed compared with the start menu handlers,
+                        // so the copy runs from Windows into the style folder.
+                        FileCopy("Windows", startpath, @"22bb3b19_manila", false, this.progressBar3);
+                        this.progressBar3.Value = 0;
+                    } else {
+                        string startpath = rootpath + "\\Settings\\Custom";
+
+                        FileCopy("Windows", startpath, @"22bb3b19_manila", false, this.progressBar3);
+                        this.progressBar3.Value = 0;
+                    }
+                    // Clearing Firstime means this block runs only once.
+                    Key5.SetValue("Firstime", 0, Microsoft.Win32.RegistryValueKind.DWord);
+                    Key5 = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(
+                    "Software\\HTC\\TaskManager", true
+                      );
+                    Key5.SetValue("ManilaCustomTexture", "", Microsoft.Win32.RegistryValueKind.String);
+                }
+
+                Key5.Close();
+            } catch {
+                startmenu_classic.Enabled = false;
+                startmenu_custom.Enabled = false;
+                this.startmenu_classic.Checked = true;
+            }
+        }
+
+        /// <summary>
+        /// Fills themecolor from the registry, but only when the skin is "Max". Otherwise the
+        /// existing values are kept.
+        /// </summary>
+        private void readregistry() {
+            byte[] b1 = null;
+
+            string[] colorname = new string[10] { "Color_TitleFlatCenter", "Color_SoftkeyFlatCenter", "Color_CaptionFlat", "Color_Highlight", "Color_CommandBarText_Highlight", "Color_CommandBarText", "Color_NavBarText_Highlight", "9", "ManilaCustomHlUp", "ManilaCustomText" };
+
+            Microsoft.Win32.RegistryKey Key2 = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(
+             "Software\\Microsoft\\Today", true
+             );
+            string currentskin = System.Convert.ToString(Key2.GetValue("Skin"));
+            if (currentskin != "Max") return;
+            Key2 = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(
+                "Software\\Microsoft\\Today\\Max", false
+                );
+
+            for (int i = 0; i < 10; i++) {
+                if (i == 7) {
+                    Key2 = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(
+                "Software\\Microsoft\\Color\\", false
+                );
+                }
+                // Manila Task Bar
+                if (i > 7) {
+                    Key2 = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(
+                        "Software\\HTC\\TaskManager\\", false
+                        );
+                }
+
+                if (i <= 7) {
+                    b1 = (byte[])Key2.GetValue(colorname[i]);
+
+                    // A missing value shows as white (255, 255, 255) with its flag cleared.
+                    if (b1 != null) {
+                        for (int j = 0; j < 3; j++) {
+                            themecolor[i, j] = b1[j];
+                        }
+                        themecolor[i, 3] = 1;
+                    } else {
+                        for (int j = 0; j < 3; j++) {
+                            themecolor[i, j] = 255;
+                        }
+                        themecolor[i, 3] = 0;
+                    }
+                } else {
+                    try {
+                        int totalcolor = (int)Key2.GetValue(colorname[i]);
+                        // Reverses the packing in myTheme. 1971200/65536 = 30 for blue.
+                        // 1971200/256 - 30*256 = 20 for green. 1971200 - 30*65536 - 20*256 = 10
+                        // for red.
+                        themecolor[i, 2] = totalcolor / 256 / 256;
+                        themecolor[i, 1] = totalcolor / 256 - themecolor[i, 2] * 256;
+                        themecolor[i, 0] = totalcolor - themecolor[i, 2] * 256 * 256 - themecolor[i, 1] * 256;
+                    } catch {
+                        for (int j = 0; j < 3; j++) {
+                            themecolor[i, j] = 255;
+                        }
+                        themecolor[i, 3] = 0;
+                    }
+                }
+            }
+            Key2.Close();
+        }
+
+        private void comboBox8_SelectedIndexChanged(object sender, System.EventArgs e) {
+            if (numericUpDown2.Enabled == false) {
+                this.numericUpDown2.Enabled = true;
+                this.numericUpDown3.Enabled = true;
+                this.numericUpDown4.Enabled = true;
+                this.checkBox4.Enabled = true;
+            }
+            // Loading the row fires the numericUpDown handlers. They write the same values
+            // straight back into themecolor.
+            this.numericUpDown2.Value = this.themecolor[this.comboBox8.SelectedIndex, 0];
+            this.numericUpDown3.Value = this.themecolor[this.comboBox8.SelectedIndex, 1];
+            this.numericUpDown4.Value = this.themecolor[this.comboBox8.SelectedIndex, 2];
+            if (this.themecolor[this.comboBox8.SelectedIndex, 3] == 1) {
+                this.checkBox4.Checked = true;
+            } else {
+                this.checkBox4.Checked = false;
+            }
+            this.myTaskColor.BackColor =
+              Color.FromArgb(
+              themecolor[comboBox8.SelectedIndex, 0],
+              themecolor[comboBox8.SelectedIndex, 1],
+              themecolor[comboBox8.SelectedIndex, 2]);
+        }
+
+        /// <summary>
+        /// Reads the text colour as three bytes (red, green, blue) found 67 bytes after the "Font
+        /// Size" label.
+        /// </summary>
+        private void myFontRead_Click(object sender, System.EventArgs e) {
+            int HomeIcon;
+            Stream fs;
+
+            string manilafile = "\\Windows\\1c684cd8_manila";
+            FileInfo fileATTR = new FileInfo(manilafile);
+
+            try {
+                fileATTR.Attributes = FileAttributes.Normal;
+            } catch {
+                MessageBox.Show("File cannot be read.");
+                return;
+            }
+            string filenam = "";
+
+            fs = System.IO.File.Open(manilafile, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite);
+
+            HomeIcon = fs.ReadByte();
+            if (HomeIcon == -1) {
+                fs.Close();
+                MessageBox.Show("File cannot be read.");
+                return;
+            }
+            do {
+                HomeIcon = fs.ReadByte();
+                if (HomeIcon == -1) {
+                    return;
+                }
+                char c = Convert.ToChar(HomeIcon);
+                filenam = Convert.ToString(c);
+                if (filenam == "F") {
+                    for (int j = 0; j < 8; j++) {
+                        fs.ReadByte();
+                        HomeIcon = fs.ReadByte();
+                        c = Convert.ToChar(HomeIcon);
+                        filenam += Convert.ToString(c);
+                    }
+                    if (filenam == "Font Size") {
+                        // skip
+                        for (int k = 0; k < 67; k++) {
+                            fs.ReadByte();
+                        }
+                        numericUpDown9.Value = fs.ReadByte();
+                        numericUpDown10.Value = fs.ReadByte();
+                        numericUpDown11.Value = fs.ReadByte();
+                        fs.Close();
+                        return;
+                    }
+                }
+            }
+            while (HomeIcon != -1);
+        }
+
+        /// <summary>
+        /// Writes the three colour bytes at the same offset that myFontRead_Click reads from. The
+        /// scan then continues, and the message shows when end of file is reached.
+        /// </summary>
+        private void myFontActivate_Click(object sender, System.EventArgs e) {
+            int HomeIcon;
+            Stream fs;
+
+            string manilafile = "\\Windows\\1c684cd8_manila";
+            FileInfo fileATTR = new FileInfo(manilafile);
+
+            try {
+                fileATTR.Attributes = FileAttributes.Normal;
+            } catch {
+                MessageBox.Show("File cannot be read.");
+                return;
+            }
+
+            string filenam = "";
+
+            fs = System.IO.File.Open(manilafile, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite);
+
+            HomeIcon = fs.ReadByte();
+            byte mybyte;
+            if (HomeIcon == -1) {
+                fs.Close();
+                MessageBox.Show("File cannot be read.");
+                return;
+            }
+
+            do {
+                HomeIcon = fs.ReadByte();
+                if (HomeIcon == -1) {
+                    fs.Close();
+                    MessageBox.Show("Today Refresh to activate text color");
+                    return;
+                }
+                char c = Convert.ToChar(HomeIcon);
+                filenam = Convert.ToString(c);
+                if (filenam == "F") {
+                    for (int j = 0; j < 8; j++) {
+                        fs.ReadByte();
+                        HomeIcon = fs.ReadByte();
+                        c = Convert.ToChar(HomeIcon);
+                        filenam += Convert.ToString(c);
+                    }
+                    if (filenam == "Font Size") {
+                        // skip
+                        for (int k = 0; k < 67; k++) {
+                            fs.ReadByte();
+                        }
+                        mybyte = Convert.ToByte(numericUpDown9.Value);
+                        fs.WriteByte(mybyte);
+                        mybyte = Convert.ToByte(numericUpDown10.Value);
+                        fs.WriteByte(mybyte);
+                        mybyte = Convert.ToByte(numericUpDown11.Value);
+                        fs.WriteByte(mybyte);
+                    }
+                }
+            }
+            while (HomeIcon != -1);
+        }
+
+        private void comboBox6_SelectedIndexChanged(object sender, System.EventArgs e) {
+            // Setting SelectedIndex inside this handler can raise it again. Returning when the
+            // index has not changed stops that repeat.
+            if (this.mysoftindex == this.comboBox6.SelectedIndex) {
+                return;
+            }
+            mysoftindex = comboBox6.SelectedIndex;
+            // The program list is built only once. It is sorted ascending, and "Current" sits at
+            // index 0.
+            if (this.comboBox7.Items.Count == 0) {
+                programsearch(@"\Windows\Start Menu\Programs", true);
+
+                //swap to acsending
+                string[] tempprog = new string[comboBox7.Items.Count];
+                for (int z = 0; z < comboBox7.Items.Count; z++) {
+                    // Reading Text requires selecting each item in turn. The list is cleared right
+                    // afterwards.
+                    comboBox7.SelectedIndex = z;
+                    tempprog[z] = comboBox7.Text;
+                }
+                this.comboBox7.Items.Clear();
+
+                this.comboBox7.Items.Add("Current");
+                IEnumerable<string> sortquery =
+                    from word in tempprog
+                    orderby word
+                    select word;
+                foreach (string str in sortquery) {
+                    this.comboBox7.Items.Add(str);
+                }
+            }
+            this.mySettingAct.Enabled = true;
+            this.comboBox7.Enabled = true;
+            if (this.comboBox6.SelectedIndex == 0) {
+                // Saves the fields shown for one key, then loads the other key's saved index and
+                // text into the same controls. A negative index means nothing was selected, and it
+                // becomes 0.
+                this.rightsoft = this.comboBox7.SelectedIndex;
+                if (this.rightsoft < 0) {
+                    this.rightsoft = 0;
+                    if (this.leftsoft <= 0) {
+                        this.leftsoft = 0;
+                        this.comboBox7.SelectedIndex = this.leftsoft;
+                    }
+                } else {
+                    this.rightsoftkey = this.textBox6.Text;
+                    this.rightsoftarg = this.textBox7.Text;
+                    this.rightsoftpath = this.textBox8.Text;
+
+                    this.comboBox7.SelectedIndex = this.leftsoft;
+                    this.textBox6.Text = this.leftsoftkey;
+                    this.textBox7.Text = this.leftsoftarg;
+                }
+            } else {
+                this.leftsoft = this.comboBox7.SelectedIndex;
+                if (this.leftsoft < 0) {
+                    this.leftsoft = 0;
+                    if (this.rightsoft <= 0) {
+                        this.rightsoft = 0;
+                        this.comboBox7.SelectedIndex = this.rightsoft;
+                    }
+                } else {
+                    this.leftsoftkey = this.textBox6.Text;
+                    this.leftsoftarg = this.textBox7.Text;
+                    this.leftsoftpath = this.textBox8.Text;
+
+                    this.comboBox7.SelectedIndex = this.rightsoft;
+                    this.textBox6.Text = this.rightsoftkey;
+                    this.textBox7.Text = this.rightsoftarg;
+                }
+            }
+            // Index 0 ("Current") shows the values stored in the registry.
+            if (this.comboBox7.SelectedIndex == 0) {
+                displaysoftkey();
+            }
+
+        }
+
+        private void comboBox7_SelectedIndexChanged(object sender, System.EventArgs e) {
+            displaysoftkey();
+        }
+
+        private void displaysoftkey() {
+            RegistryKey Key2 = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(
+              "Software\\HTC\\Manila", true
+              );
+            // Only "Current" loads the registry values and allows the path to be edited. LSK is
+            // shown for comboBox6 index 0 and RSK for the others.
+            if (this.comboBox7.SelectedIndex == 0) {
+                this.textBox8.Enabled = true;
+                if (this.comboBox6.SelectedIndex == 0) {
+                    this.textBox6.Text = Convert.ToString(Key2.GetValue("HomeLSKText"));
+                    this.textBox7.Text = Convert.ToString(Key2.GetValue("HomeLSKArguments"));
+                    this.textBox8.Text = Convert.ToString(Key2.GetValue("HomeLSKPath"));
+                } else {
+                    this.textBox6.Text = Convert.ToString(Key2.GetValue("HomeRSKText"));
+                    this.textBox7.Text = Convert.ToString(Key2.GetValue("HomeRSKArguments"));
+                    this.textBox8.Text = Convert.ToString(Key2.GetValue("HomeRSKPath"));
+                }
+            } else {
+                this.textBox8.Enabled = false;
+            }
+            Key2.Close();
+        }
+
+        private void initsoftkey() {
+            RegistryKey Key2 = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(
+              "Software\\HTC\\Manila", true
+              );
+            this.leftsoftkey = Convert.ToString(Key2.GetValue("HomeLSKText"));
+            this.leftsoftarg = Convert.ToString(Key2.GetValue("HomeLSKArguments"));
+            this.leftsoftpath = Convert.ToString(Key2.GetValue("HomeLSKPath"));
+            this.rightsoftkey = Convert.ToString(Key2.GetValue("HomeRSKText"));
+            this.rightsoftarg = Convert.ToString(Key2.GetValue("HomeRSKArguments"));
+            this.rightsoftpath = Convert.ToString(Key2.GetValue("HomeRSKPath"));
+            Key2.Close();
+
+        }
+
+        /// <summary>
+        /// Adds the name of every .lnk file under srcdir, without its extension, to comboBox7. An
+        /// unreadable folder is skipped without any message.
+        /// </summary>
+        void programsearch(string srcdir, bool recursive) {
+            DirectoryInfo di;
+            try {
+                di = new DirectoryInfo(srcdir);
+            }
+            catch
+            {
+                return;
+            }
+
+            DirectoryInfo[] diA;
+            try {
+                diA = di.GetDirectories();
+            }
+            catch
+            {
+                return;
+            }
+
+            FileInfo[] fi = di.GetFiles("*.lnk");
+
+            string tempstr;
+            int getdot;
+            foreach (FileInfo f in fi) {
+                getdot = f.Name.Length - 4;
+                // Cuts the last four characters, ".lnk". Entries named "icon" are left out.
+                tempstr = f.Name.Remove(getdot, 4);
+                if (tempstr != "icon") {
+                    this.comboBox7.Items.Add(tempstr);
+                }
+            }
+
+            foreach (DirectoryInfo d in diA) {
+                if (recursive) {
+                    this.programsearch(d.FullName, true);
+                }
+            }
+            diA = null;
+            di = null;
+        }
+    }
+}
