@@ -2,6 +2,8 @@ using Microsoft.Win32;
 using System.IO;
 using System.Windows.Forms;
 using System.Reflection;
+using System;
+using System.Runtime.InteropServices;
 
 namespace IxsaBex
 {
@@ -22,11 +24,22 @@ namespace IxsaBex
         private string leftsoftarg = "";
         private string rightsoftarg = "";
         private int mysoftindex = -1;
+        private int leftsoft, rightsoft;
+        private int num_of_comp;
         private int[,] themecolor = new int[10, 4];
         /// <summary>
         /// Folder of the running program; all component, backup, settings and list files live
         /// beneath it.
         /// </summary>
-        private string rootpath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
+        private string rootpath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
+
+        [DllImport("coredll.dll", EntryPoint = "SendMessage")]
+        private static extern int SendMessage(IntPtr hWnd, UInt32 msg, int wParam, int lParam);
+
+        [DllImport("coredll.dll", EntryPoint = "GetDesktopWindow")]
+        public static extern IntPtr GetDesktopWindow();
+
+        [DllImport("coredll.dll", EntryPoint = "ExitWindowsEx")]
+        private static extern bool ExitWindowsEx(UInt32 uFlags, UInt32 dwReason);
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -563,6 +564,7 @@ namespace IxsaBex {
                         themecolor[i, 2] = totalcolor / 256 / 256;
                         themecolor[i, 1] = totalcolor / 256 - themecolor[i, 2] * 256;
                         themecolor[i, 0] = totalcolor - themecolor[i, 2] * 256 * 256 - themecolor[i, 1] * 256;
+                        themecolor[i, 3] = 1;
                     } catch {
                         for (int j = 0; j < 3; j++) {
                             themecolor[i, j] = 255;
@@ -880,6 +882,202 @@ namespace IxsaBex {
             }
             diA = null;
             di = null;
+        }
+
+        private void comboBox10_SelectedIndexChanged(object sender, System.EventArgs e) {
+            this.setmaxvalue("WM6.5flag1", this.comboBox10.SelectedIndex);
+        }
+
+        private void comboBox11_SelectedIndexChanged(object sender, System.EventArgs e) {
+            this.setmaxvalue("WM6.5flag2", this.comboBox11.SelectedIndex);
+            // The colour is chosen for Solid Color only, the pattern for Special Pattern only.
+            this.panel2.Enabled = this.comboBox11.SelectedIndex == 1;
+            this.comboBox12.Enabled = this.comboBox11.SelectedIndex == 2;
+        }
+
+        private void comboBox12_SelectedIndexChanged(object sender, System.EventArgs e) {
+            this.setmaxvalue("WM6.5flag6", this.comboBox12.SelectedIndex);
+        }
+
+        private void checkBox7_CheckStateChanged(object sender, System.EventArgs e) {
+            this.setmaxvalue("WM6.5flag3", this.checkBox7.Checked ? 1 : 0);
+        }
+
+        private void checkBox8_CheckStateChanged(object sender, System.EventArgs e) {
+            this.setmaxvalue("WM6.5flag4", this.checkBox8.Checked ? 1 : 0);
+        }
+
+        private void checkBox9_CheckStateChanged(object sender, System.EventArgs e) {
+            this.setmaxvalue("WM6.5flag5", this.checkBox9.Checked ? 1 : 0);
+        }
+
+        private void numericUpDown6_ValueChanged(object sender, System.EventArgs e) {
+            this.myWM65color.BackColor = this.wm65color();
+        }
+
+        private void numericUpDown7_ValueChanged(object sender, System.EventArgs e) {
+            this.myWM65color.BackColor = this.wm65color();
+        }
+
+        private void numericUpDown12_ValueChanged(object sender, System.EventArgs e) {
+            this.myWM65color.BackColor = this.wm65color();
+        }
+
+        /// <summary>
+        /// The solid bar colour: red from numericUpDown12, green from numericUpDown7 and blue from
+        /// numericUpDown6.
+        /// </summary>
+        private Color wm65color() {
+            return Color.FromArgb(Convert.ToInt16(this.numericUpDown12.Value), Convert.ToInt16(this.numericUpDown7.Value), Convert.ToInt16(this.numericUpDown6.Value));
+        }
+
+        /// <summary>
+        /// Makes the TaskBar (comboBox10 index 0), the SoftKeyBar (1) or both (2) bar images from
+        /// the home wallpaper, a solid colour or a pattern, each the size of the original bar saved
+        /// at first run, and points the theme at them.
+        /// </summary>
+        private void myWM65Convert_Click(object sender, System.EventArgs e) {
+            RegistryKey Key5 = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(
+            @"Software\HTC\Manila", false
+                );
+            string wallpaper = Convert.ToString(Key5.GetValue("HomeBackgroundPath"));
+            Key5 = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(
+            @"Software\Microsoft\Today\Max", false
+                );
+            if (this.comboBox10.SelectedIndex != 1) {
+                this.wm65bar((string)Key5.GetValue("WM6.5path1"), wallpaper, true, @"Software\Microsoft\Today\TaskBar", "TaskBarThemeImage");
+            }
+            if (this.comboBox10.SelectedIndex != 0) {
+                this.wm65bar((string)Key5.GetValue("WM6.5path2"), wallpaper, false, @"Software\Microsoft\Today\SoftKeyBar", "SoftKeyBarThemeImage");
+            }
+            Key5.Close();
+
+            if (this.checkBox9.Checked) {
+                Key5 = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(
+                @"Software\Microsoft\Today", true
+                    );
+                Key5.SetValue("Wall", wallpaper, Microsoft.Win32.RegistryValueKind.String);
+                Key5.Close();
+            }
+            if (this.checkBox7.Checked) {
+                this.mySoftReset_Click(sender, e);
+                return;
+            }
+            MessageBox.Show("Today Refresh to activate theme.");
+        }
+
+        /// <summary>
+        /// Draws one bar the size of the original image: the top (TaskBar) or bottom strip of the
+        /// wallpaper, the solid colour, or the pattern over that strip at numericUpDown13's alpha.
+        /// It is saved as a PNG in the program folder, named after the registry value it is
+        /// written to.
+        /// </summary>
+        private void wm65bar(string original, string wallpaper, bool top, string keyname, string valuename) {
+            Size barsize;
+            // System.Drawing opens paths itself, so every image goes through a stream.
+            using (Stream fs = File.OpenRead(original))
+            using (Image myimage = Image.FromStream(fs)) {
+                barsize = myimage.Size;
+            }
+            Rectangle barrect = new Rectangle(new Point(0, 0), barsize);
+            Bitmap mybar = new Bitmap(barsize.Width, barsize.Height);
+            Graphics g = Graphics.FromImage(mybar);
+            if (this.comboBox11.SelectedIndex == 1) {
+                g.Clear(this.wm65color());
+            } else {
+                using (Stream fs = File.OpenRead(wallpaper))
+                using (Image myimage = Image.FromStream(fs)) {
+                    int y = top ? 0 : myimage.Height - barsize.Height;
+                    g.DrawImage(myimage, barrect, new Rectangle(0, y, myimage.Width, barsize.Height), GraphicsUnit.Pixel);
+                }
+                if (this.comboBox11.SelectedIndex == 2) {
+                    ColorMatrix mymatrix = new ColorMatrix();
+                    mymatrix.Matrix33 = (float)this.numericUpDown13.Value / 255;
+                    ImageAttributes myattr = new ImageAttributes();
+                    myattr.SetColorMatrix(mymatrix);
+                    using (Stream fs = File.OpenRead("\\Windows\\IxsaBex\\" + this.comboBox12.Text))
+                    using (Image mypattern = Image.FromStream(fs)) {
+                        g.DrawImage(mypattern, barrect, 0, 0, mypattern.Width, mypattern.Height, GraphicsUnit.Pixel, myattr);
+                    }
+                }
+            }
+            g.Dispose();
+
+            string target = rootpath + "\\" + valuename + ".png";
+            using (Stream fs = File.Create(target)) {
+                mybar.Save(fs, ImageFormat.Png);
+            }
+            mybar.Dispose();
+            RegistryKey Key6 = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(keyname, true);
+            Key6.SetValue(valuename, target, Microsoft.Win32.RegistryValueKind.String);
+            Key6.Close();
+        }
+
+        private void myWM65Reset_Click(object sender, System.EventArgs e) {
+            // Back to the bar images saved at first run
+            RegistryKey Key5 = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(
+            @"Software\Microsoft\Today\Max", false
+                );
+            RegistryKey Key6 = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(
+            @"Software\Microsoft\Today\TaskBar", true
+                );
+            Key6.SetValue("TaskBarThemeImage", (string)Key5.GetValue("WM6.5path1"), Microsoft.Win32.RegistryValueKind.String);
+            Key6 = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(
+            @"Software\Microsoft\Today\SoftKeyBar", true
+                );
+            Key6.SetValue("SoftKeyBarThemeImage", (string)Key5.GetValue("WM6.5path2"), Microsoft.Win32.RegistryValueKind.String);
+            Key6.Close();
+            Key5.Close();
+            MessageBox.Show("Today Refresh to activate theme.");
+        }
+
+        /// <summary>
+        /// Writes the chosen softkey's name, arguments and path: the edited path for "Current",
+        /// else the full path of the program's .lnk.
+        /// </summary>
+        private void mySettingAct_Click(object sender, System.EventArgs e) {
+            string mypath = this.textBox8.Text;
+            if (this.comboBox7.SelectedIndex != 0) {
+                mypath = this.programpath(@"\Windows\Start Menu\Programs", this.comboBox7.Text);
+            }
+            string mykey = (this.comboBox6.SelectedIndex == 0) ? "HomeLSK" : "HomeRSK";
+            RegistryKey Key2 = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(
+              "Software\\HTC\\Manila", true
+              );
+            Key2.SetValue(mykey + "Text", this.textBox6.Text, RegistryValueKind.String);
+            Key2.SetValue(mykey + "Arguments", this.textBox7.Text, RegistryValueKind.String);
+            Key2.SetValue(mykey + "Path", mypath, RegistryValueKind.String);
+            Key2.Close();
+
+            if (this.comboBox6.SelectedIndex == 0) {
+                this.leftsoft = this.comboBox7.SelectedIndex;
+                this.leftsoftkey = this.textBox6.Text;
+                this.leftsoftarg = this.textBox7.Text;
+                this.leftsoftpath = mypath;
+            } else {
+                this.rightsoft = this.comboBox7.SelectedIndex;
+                this.rightsoftkey = this.textBox6.Text;
+                this.rightsoftarg = this.textBox7.Text;
+                this.rightsoftpath = mypath;
+            }
+            MessageBox.Show("Activated Successfully");
+        }
+
+        /// <summary>
+        /// The path of name.lnk under srcdir, searched as programsearch lists the programs; "" when
+        /// there is none.
+        /// </summary>
+        string programpath(string srcdir, string name) {
+            if (File.Exists(srcdir + "\\" + name + ".lnk")) {
+                return srcdir + "\\" + name + ".lnk";
+            }
+            foreach (DirectoryInfo d in new DirectoryInfo(srcdir).GetDirectories()) {
+                string found = this.programpath(srcdir + "\\" + d.Name, name);
+                if (found != "") {
+                    return found;
+                }
+            }
+            return "";
         }
     }
 }

@@ -311,7 +311,7 @@ namespace IxsaBex
 
             // Restores the item last chosen for this category; it assumes the folder still has at
             // least that many entries.
-            mylist.SelectedIndex = selected_item[comboBox1.SelectedIndex];
+            mylist.SelectedIndex = (mylist == listBox1) ? selected_item[comboBox1.SelectedIndex] : 0;
 
         } // item_initialize
 
@@ -370,7 +370,7 @@ namespace IxsaBex
                         // The list stays disabled while the preview is up; it is re-enabled
                         // elsewhere.
                         listBox1.Enabled = false;
-                        pictureBox1.Image = new Bitmap(sp);
+                        pictureBox1.Image = new Bitmap(File.OpenRead(sp));
                         pictureBox1.Visible = true;
                     }
                     else
@@ -617,8 +617,8 @@ namespace IxsaBex
                     // to the current directory.
                     FileCopy(mystring, "Windows", "*.*", false, progressBar1);
 
-                    // for wallpaper only
-                    if (comboBox1.Text == "Wallpaper")
+                    // for wallpaper only: category i is the Wallpaper category
+                    if ((string)comboBox1.Items[i] == "Wallpaper")
                     {
                         RegistryKey mykey = Registry.CurrentUser.OpenSubKey("Software\\HTC\\Manila", true);
                         mystring = mystring + "\\HomeBackground.img";
@@ -916,5 +916,359 @@ namespace IxsaBex
             mysr.Close();
 
         } // displayfile
+
+        private void runsdkcert()
+        {
+            // On the first run the SDK certificates beside the program are handed to the phone's
+            // cab installer.
+            RegistryKey mykey = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Today\\Max", false);
+            string mycab = rootpath + "\\SDKCerts.cab";
+            if ((int)mykey.GetValue("Firstime") == 1 && File.Exists(mycab))
+                System.Diagnostics.Process.Start("\\Windows\\wceload.exe", "\"" + mycab + "\"");
+            mykey.Close();
+        } // runsdkcert
+
+        private void readsoftkey()
+        {
+            // comboBox6's handler builds the program list and shows the left softkey's values.
+            comboBox6.SelectedIndex = 0;
+        } // readsoftkey
+
+        private void setmaxvalue(string name, object value)
+        {
+            // The program's own settings live under Today\Max, where Enter and Theme Changer read
+            // them back. Flush writes the value through without closing the key that myenter_Click
+            // may hold open on it.
+            RegistryKey mykey = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Today\\Max", true);
+            mykey.SetValue(name, value);
+            mykey.Flush();
+        } // setmaxvalue
+
+        private void pictureBox1_Click(object sender, EventArgs e)
+        {
+            // Close the preview
+            pictureBox1.Visible = false;
+            listBox1.Enabled = true;
+        } // pictureBox1
+
+        private void checkBox5_CheckStateChanged(object sender, EventArgs e)
+        {
+            setmaxvalue("v2.1", checkBox5.Checked ? 1 : 0);
+        } // checkBox5
+
+        private void taskinitialize()
+        {
+            // Taskbar icon sets live under Taskbar\<category>\<item> in the program folder.
+            string srcdir = rootpath + "\\Taskbar\\";
+            comboBox9.Items.Clear();
+
+            if (Directory.Exists(srcdir))
+            {
+                DirectoryInfo[] mydir = new DirectoryInfo(srcdir).GetDirectories();
+                var query = from f in mydir
+                            orderby f.Name ascending
+                            select (f.Name);
+
+                foreach (var te in query)
+                    this.comboBox9.Items.Add(te);
+            }
+
+            if (comboBox9.Items.Count == 0)
+            {
+                comboBox9.Enabled = false;
+                listBox2.Enabled = false;
+                myTaskDeploy.Enabled = false;
+                myTaskReset.Enabled = false;
+                return;
+            }
+            comboBox9.SelectedIndex = 0;
+        } // taskinitialize
+
+        private void comboBox9_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            item_initialize("\\Taskbar\\" + comboBox9.Text, listBox2);
+        } // comboBox9_Selected
+
+        private void myTaskDeploy_Click(object sender, EventArgs e)
+        {
+            // "No Change" sits at index 0
+            if (listBox2.SelectedIndex <= 0)
+            {
+                MessageBox.Show("No changes have been made.", "Deploy", MessageBoxButtons.OK,
+                    MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
+                return;
+            }
+            FileCopy(rootpath + "\\Taskbar\\" + comboBox9.Text + "\\" + listBox2.Text, "\\Windows", "*.*", false, progressBar3);
+            progressBar3.Value = 0;
+            MessageBox.Show("Today Refresh to activate theme.", "Deploy", MessageBoxButtons.OK,
+                MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
+        } // myTaskDeploy
+
+        private void myTaskReset_Click(object sender, EventArgs e)
+        {
+            taskreset(comboBox9.Text, progressBar3);
+            progressBar3.Value = 0;
+            MessageBox.Show("Today Refresh to activate theme.", "Reset", MessageBoxButtons.OK,
+                MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
+        } // myTaskReset
+
+        private void taskreset(string category, ProgressBar myprogress)
+        {
+            // Every file name that an item of the category holds is deleted from \Windows, so the
+            // phone's own icons show again.
+            DirectoryInfo mydir = new DirectoryInfo(rootpath + "\\Taskbar\\" + category);
+            foreach (DirectoryInfo myitem in mydir.GetDirectories())
+                foreach (FileInfo myfile in myitem.GetFiles())
+                    FileDelete("\\Windows", myfile.Name, myprogress);
+        } // taskreset
+
+        private void utilitywork(string mytext)
+        {
+            // label8 covers the Utility tab while it works and label17 says what is being done; an
+            // empty text uncovers it.
+            label8.Visible = mytext != "";
+            label17.Text = mytext;
+            progressBar4.Value = 0;
+            this.Refresh();
+        } // utilitywork
+
+        private void myBackupT_Click(object sender, EventArgs e)
+        {
+            utilitywork("Backing up...");
+            Directory.CreateDirectory(textBox3.Text);
+            FileCopy("\\Windows", textBox3.Text, "*manila", false, progressBar4);
+            if (checkBox2.Checked)
+                FileCopy("\\Windows", textBox3.Text, "*.png", false, progressBar4);
+            if (checkBox3.Checked)
+                FileCopy("\\Windows", textBox3.Text, "*.dll", false, progressBar4);
+            utilitywork("");
+            MessageBox.Show("Backup successful.", "Backup", MessageBoxButtons.OK,
+                MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
+        } // myBackupT
+
+        private void myRestoreT_Click(object sender, EventArgs e)
+        {
+            if (!Directory.Exists(textBox3.Text))
+            {
+                MessageBox.Show("Backup folder does not exist.", "Restore", MessageBoxButtons.OK,
+                    MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                return;
+            }
+            utilitywork("Restoring...");
+            FileCopy(textBox3.Text, "\\Windows", "*.*", false, progressBar4);
+            utilitywork("");
+            MessageBox.Show("Today Refresh to activate theme.", "Restore", MessageBoxButtons.OK,
+                MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
+        } // myRestoreT
+
+        private void myRestoreO_Click(object sender, EventArgs e)
+        {
+            // The phone's original theme shows again once its manila, PNG and taskbar icon files
+            // are gone.
+            utilitywork("Restoring original theme...");
+            FileDelete("\\Windows", "*manila", progressBar4);
+            FileDelete("\\Windows", "*.png", progressBar4);
+            foreach (string mycategory in comboBox9.Items)
+                taskreset(mycategory, progressBar4);
+            utilitywork("");
+            MessageBox.Show("Today Refresh to activate theme.", "Full Restore", MessageBoxButtons.OK,
+                MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
+        } // myRestoreO
+
+        private void myFastRestoreO_Click(object sender, EventArgs e)
+        {
+            // Taskbar icons stay
+            utilitywork("Restoring original theme...");
+            FastFileDelete("\\Windows", "*manila", progressBar4);
+            FastFileDelete("\\Windows", "*.png", progressBar4);
+            utilitywork("");
+            MessageBox.Show("Today Refresh to activate theme.", "Fast Restore", MessageBoxButtons.OK,
+                MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
+        } // myFastRestoreO
+
+        private void myTimeView_Click(object sender, EventArgs e)
+        {
+            // The component categories, as comp_initialize listed them
+            treeView3.Nodes.Clear();
+            foreach (string mycategory in comboBox1.Items)
+                treeView3.Nodes.Add(mycategory);
+        } // myTimeView
+
+        private void myTimeActivate_Click(object sender, EventArgs e)
+        {
+            // Timer.ini as Theme Changer reads it: wallpaper folder, schedule code, order, wallpaper
+            // index, then pairs of component folder and index.
+            StreamWriter mysw = new StreamWriter(rootpath + "\\Timer.ini");
+            mysw.WriteLine(textBox5.Text);
+            mysw.WriteLine(comboBox5.SelectedIndex);
+            mysw.WriteLine(radioButton1.Checked ? "Random" : "Sequence");
+            mysw.WriteLine("0");
+            foreach (TreeNode mynode in treeView3.Nodes)
+            {
+                if (mynode.Checked)
+                {
+                    mysw.WriteLine(mynode.Text);
+                    mysw.WriteLine("0");
+                }
+            }
+            mysw.Close();
+
+            // Theme Changer makes the first change and schedules the next one itself.
+            System.Diagnostics.Process.Start(rootpath + "\\Theme Changer.exe");
+            MessageBox.Show("Timer activated.", "Timer", MessageBoxButtons.OK,
+                MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
+        } // myTimeActivate
+
+        private void myTimeDeactivate_Click(object sender, EventArgs e)
+        {
+            // Without Timer.ini the next scheduled run ends without scheduling another.
+            File.Delete(rootpath + "\\Timer.ini");
+            MessageBox.Show("Timer deactivated.", "Timer", MessageBoxButtons.OK,
+                MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
+        } // myTimeDeactivate
+
+        private void checkBox6_CheckStateChanged(object sender, EventArgs e)
+        {
+            setmaxvalue("autowake", checkBox6.Checked ? 1 : 0);
+        } // checkBox6
+
+        private void trackBar1_ValueChanged(object sender, EventArgs e)
+        {
+            setmaxvalue("Sensitivity", trackBar1.Value);
+        } // trackBar1
+
+        private void radioButton3_CheckedChanged(object sender, EventArgs e)
+        {
+            // Standard wallpaper component
+            if (radioButton3.Checked)
+            {
+                setmaxvalue("Wallpaper", 0);
+                myShakeText.Enabled = false;
+            }
+        } // radioButton3
+
+        private void radioButton4_CheckedChanged(object sender, EventArgs e)
+        {
+            // User defined wallpaper path
+            if (radioButton4.Checked)
+            {
+                setmaxvalue("Wallpaper", 1);
+                myShakeText.Enabled = true;
+            }
+        } // radioButton4
+
+        private void radioButton5_CheckedChanged(object sender, EventArgs e)
+        {
+            if (radioButton5.Checked)
+                setmaxvalue("Random", 0);
+        } // radioButton5
+
+        private void radioButton6_CheckedChanged(object sender, EventArgs e)
+        {
+            if (radioButton6.Checked)
+                setmaxvalue("Random", 1);
+        } // radioButton6
+
+        private void myShakeBtn_Click(object sender, EventArgs e)
+        {
+            // Activating locks the settings, as Enter does for an active shaker.
+            bool myactivate = myShakeBtn.Text == "Activate";
+            if (myactivate)
+                setmaxvalue("Path", myShakeText.Text);
+            setmaxvalue("Enable", myactivate ? 1 : 0);
+
+            trackBar1.Enabled = !myactivate;
+            panel1.Enabled = !myactivate;
+            radioButton5.Enabled = !myactivate;
+            radioButton6.Enabled = !myactivate;
+            myShakeBtn.Text = myactivate ? "Deactivate" : "Activate";
+        } // myShakeBtn
+
+        private void comboBox4_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            // A new component needs a name; Save waits for the next Build List.
+            textBox4.Enabled = comboBox4.Text == "NEW";
+            mySaveComp.Enabled = false;
+        } // comboBox4
+
+        private void myLoadCompFile_Click(object sender, EventArgs e)
+        {
+            label12.Visible = true;
+            this.Refresh();
+
+            // Filelist.txt as displayfile reads it: the number of files in \Windows, then lines of
+            // up to 100 names, each name after a comma.
+            FileInfo[] myfile = new DirectoryInfo("\\Windows").GetFiles();
+            StreamWriter mysw = new StreamWriter(rootpath + "\\Filelist.txt");
+            mysw.WriteLine(myfile.Length);
+            for (int i = 0; i < myfile.Length; i += 100)
+                mysw.WriteLine(string.Concat(myfile.Skip(i).Take(100).Select(f => "," + f.Name)));
+            mysw.Close();
+            displayfile();
+
+            // Tick the names that the chosen component lists already ("NEW" has no list).
+            string mylist = rootpath + "\\Components\\" + comboBox4.Text + "\\List.txt";
+            if (File.Exists(mylist))
+            {
+                string[] mynames = File.ReadAllLines(mylist);
+                foreach (TreeNode mygroup in treeView2.Nodes)
+                    foreach (TreeNode mynode in mygroup.Nodes)
+                        mynode.Checked = mynames.Contains(mynode.Text);
+            }
+
+            label53.Text = "M = " + treeView2.Nodes[0].Nodes.Count;
+            label54.Text = "P = " + treeView2.Nodes[1].Nodes.Count;
+            label55.Text = "D = " + treeView2.Nodes[2].Nodes.Count;
+            label56.Text = "O = " + treeView2.Nodes[3].Nodes.Count;
+            progressBar3.Value = 0;
+            label12.Visible = false;
+            mySaveComp.Enabled = true;
+        } // myLoadCompFile
+
+        private void mySaveComp_Click(object sender, EventArgs e)
+        {
+            string mycomp = comboBox4.Text;
+            if (mycomp == "NEW")
+            {
+                mycomp = textBox4.Text;
+                if (mycomp == "" || Directory.Exists(rootpath + "\\Components\\" + mycomp))
+                {
+                    MessageBox.Show("Please enter a new component name.", "Save Component", MessageBoxButtons.OK,
+                        MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                    return;
+                }
+                Directory.CreateDirectory(rootpath + "\\Components\\" + mycomp);
+            }
+
+            // The ticked names, one a line, are what Capture copies for this component.
+            StreamWriter mysw = new StreamWriter(rootpath + "\\Components\\" + mycomp + "\\List.txt");
+            foreach (TreeNode mygroup in treeView2.Nodes)
+                foreach (TreeNode mynode in mygroup.Nodes)
+                    if (mynode.Checked)
+                        mysw.WriteLine(mynode.Text);
+            mysw.Close();
+
+            comp_initialize(rootpath + "\\Components\\");
+            MessageBox.Show("Save successful.", "Save Component", MessageBoxButtons.OK,
+                MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
+        } // mySaveComp
+
+        private void myCompDel_Click(object sender, EventArgs e)
+        {
+            DialogResult mydialog = MessageBox.Show("Proceed??", "Delete Component", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
+            if (mydialog == DialogResult.No)
+                return;
+
+            if (comboBox4.Text == "NEW")
+            {
+                MessageBox.Show("Nothing to delete.", "Delete Component", MessageBoxButtons.OK,
+                    MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                return;
+            }
+            Directory.Delete(rootpath + "\\Components\\" + comboBox4.Text, true);
+            comp_initialize(rootpath + "\\Components\\");
+            MessageBox.Show("Delete successful.", "Delete Component", MessageBoxButtons.OK,
+                MessageBoxIcon.None, MessageBoxDefaultButton.Button1);
+        } // myCompDel
     }
 }

@@ -60,7 +60,7 @@ namespace Theme_Changer
             string kpath;
             kpath = "Software\\Microsoft\\Today\\Max";
             string getFile = "";
-            installdir = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase);
+            installdir = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
             string path2 = installdir + "\\Timer.ini";
             string pathsav = installdir + "\\Timer.bak";
 
