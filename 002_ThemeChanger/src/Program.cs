@@ -156,11 +156,14 @@ namespace Theme_Changer
 												 orderby s
 												 select s;
 				x=0;
+               // A saved index past the end (after wallpapers were removed) wraps to the first
+               // file, as the last one does.
+               if (inputnumber >= files.Length)
+               {
+                   inputnumber = 0;
+               }
                foreach (string name in sortedNames)
                 {
-                     // If the saved index is past the end, no file matches, filename stays empty
-                     // and the index is not advanced, so the same out-of-range value is saved
-                     // again.
                      if (x == inputnumber)
                      {
                           //This is the next wallpaper
@@ -223,6 +226,12 @@ namespace Theme_Changer
 	                        // Timer.ini rewrite and the next scheduling.
 	                        return;
 	                    }
+	                    // A saved index past the end (after item folders were removed) wraps to the
+	                    // first folder.
+	                    if (inputnumber >= diArr.Length)
+	                    {
+	                        inputnumber = 0;
+	                    }
 	                    String[] folderTemp = new String[diArr.Length];
 	                    int i = 0;
 	                    foreach (DirectoryInfo folders in diArr)
@@ -238,8 +247,8 @@ namespace Theme_Changer
 
 	                    foreach (string folders in sortedFolders)
 	                    {
-	                        // No break here, so every sorted folder is walked; getFile keeps its
-	                        // previous value if the index is out of range.
+	                        // No break here, so every sorted folder is walked; the index is in range
+	                        // after the wrap above.
 	                        if (i == inputnumber)
 	                        {
 	                            getFile = folders;
