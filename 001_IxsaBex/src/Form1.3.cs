@@ -995,8 +995,11 @@ namespace IxsaBex {
                     mymatrix.Matrix33 = (float)this.numericUpDown13.Value / 255;
                     ImageAttributes myattr = new ImageAttributes();
                     myattr.SetColorMatrix(mymatrix);
+                    // The pattern is drawn from a 32-bit copy, so that the alpha blends whatever the
+                    // file's own pixel format.
                     using (Stream fs = File.OpenRead("\\Windows\\IxsaBex\\" + this.comboBox12.Text))
-                    using (Image mypattern = Image.FromStream(fs)) {
+                    using (Image myfile = Image.FromStream(fs))
+                    using (Bitmap mypattern = new Bitmap(myfile)) {
                         g.DrawImage(mypattern, barrect, 0, 0, mypattern.Width, mypattern.Height, GraphicsUnit.Pixel, myattr);
                     }
                 }

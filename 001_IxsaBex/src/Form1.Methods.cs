@@ -1114,7 +1114,7 @@ namespace IxsaBex
             mysw.Close();
 
             // Theme Changer makes the first change and schedules the next one itself.
-            System.Diagnostics.Process.Start(rootpath + "\\Theme Changer.exe");
+            System.Diagnostics.Process.Start(Path.Combine(rootpath, "Theme Changer.exe"));
             MessageBox.Show("Timer activated.", "Timer", MessageBoxButtons.OK,
                 MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
         } // myTimeActivate
