@@ -309,8 +309,8 @@ namespace IxsaBex
             foreach (var te in query)
                 mylist.Items.Add(te);
 
-            // Restores the item last chosen for this category; it assumes the folder still has at
-            // least that many entries.
+            // Restores the item last chosen for this Customize category; it assumes the folder still
+            // has at least that many entries. The Taskbar list starts at "No Change".
             mylist.SelectedIndex = (mylist == listBox1) ? selected_item[comboBox1.SelectedIndex] : 0;
 
         } // item_initialize
