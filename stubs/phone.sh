@@ -41,8 +41,8 @@ printf '22#"\\Windows\\poutlook.exe"\n' > "$W/Start Menu/Programs/Messaging.lnk"
 printf '22#"\\Windows\\solitare.exe"\n' > "$W/Start Menu/Programs/Games/Solitaire.lnk"
 cat > "$W/wceload.exe" <<'SH'
 #!/bin/sh
-# Stand-in for the phone's cab installer: logs what it was asked to install.
-echo "wceload: install $*" >&2
+# Stand-in for the phone's cab installer: logs what it was asked to install (also in wceload.log).
+echo "wceload: install $*" | tee -a "$(dirname "$0")/wceload.log" >&2
 SH
 chmod +x "$W/wceload.exe"
 

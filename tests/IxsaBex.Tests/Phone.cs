@@ -38,6 +38,7 @@ namespace IxsaBex.Tests
                     Directory.Delete(P(folder), true);
             File.Delete(P("Timer.ini"));
             File.Delete(P("Filelist.txt"));
+            File.Delete(P("SDKCerts.cab"));
         }
 
         /// <summary>A path in the program folder.</summary>

@@ -1,5 +1,6 @@
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using Xunit;
@@ -27,6 +28,25 @@ namespace IxsaBex.Tests
                 Assert.Equal(File.ReadAllText("/Windows/22bb3b19_manila"), File.ReadAllText(Phone.P("Settings/Custom/22bb3b19_manila")));
                 Assert.Equal(0, Phone.Value(Registry.CurrentUser, "Software\\Microsoft\\Today\\Max", "Firstime"));
             }
+        }
+
+        [Fact]
+        public void TheFirstEnterHandsTheSdkCertificatesToTheCabInstaller()
+        {
+            Phone.Reset();
+            Phone.Write(Phone.P("SDKCerts.cab"), "cab");
+            using (new Editor())
+            {
+            }
+            for (int i = 0; i < 100 && !File.Exists("/Windows/wceload.log"); i++)
+                Thread.Sleep(100);
+            Assert.Equal(new[] { "wceload: install " + Phone.ProgramFolder + "\\SDKCerts.cab" }, File.ReadAllLines("/Windows/wceload.log"));
+
+            using (new Editor())
+            {
+            }
+            Thread.Sleep(1000);
+            Assert.Single(File.ReadAllLines("/Windows/wceload.log"));
         }
 
         [Fact]
