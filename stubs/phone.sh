@@ -12,12 +12,15 @@ rm -rf "$W"
 mkdir -p "$W/IxsaBex" "$W/Start Menu/Programs/Games"
 
 # 1c684cd8_manila: a blank file but for the UTF-16 labels that the Text and Fonts tabs seek:
-# "MyText" at 16 (its 20-character title 222 bytes on) and "Font Size" at 296.
+# "MyText" at 16 with its 20-character title 222 bytes on (right-aligned with spaces, as the Text
+# tab's Activate pads it), and "Font Size" at 296 with the title's font size (18 to 34) at 328.
 utf16() { printf '%s' "$1" | sed 's/./&\x00/g'; }
 put() { dd of="$W/1c684cd8_manila" bs=1 seek="$1" conv=notrunc status=none; }
 head -c 512 /dev/zero > "$W/1c684cd8_manila"
 utf16 MyText | put 16
+utf16 "$(printf '%20s' Today)" | put 238
 utf16 'Font Size' | put 296
+printf '\024' | put 328
 printf 'Placeholder for the start menu manila file\n' > "$W/22bb3b19_manila"
 
 # Images: the two WM6.5 bars, the home wallpaper (blue at the top, red at the bottom) and patterns.

@@ -170,11 +170,15 @@ namespace IxsaBex.Tests
         }
 
         [Fact]
-        public void TextActivateWritesThePaddedTitleAndFontSizeAndReadReturnsThem()
+        public void TextReadShowsThePhonesTitleAndActivateWritesThePaddedTitleAndFontSize()
         {
             Phone.Reset();
             using (Editor editor = new Editor())
             {
+                editor.Click("myPRead");
+                Assert.Equal("Today", editor.Get<TextBox>("textBox2").Text);
+                Assert.Equal(20, editor.Get<NumericUpDown>("numericUpDown8").Value);
+
                 editor.Get<TextBox>("textBox2").Text = "Home";
                 editor.Get<NumericUpDown>("numericUpDown8").Value = 25;
                 editor.Click("myPText");
