@@ -67,13 +67,11 @@ namespace Theme_Changer
             //Open files
             FileInfo fi2 = new FileInfo(path2);
             FileInfo safety = new FileInfo(pathsav);
-            // Timer.bak is created before Timer.ini is checked, so an early return leaves an open,
-            // partly written backup behind and Timer.ini untouched.
-            StreamWriter tempwrite = safety.CreateText();
             if (!fi2.Exists)
             {
                 return;
             }
+            StreamWriter tempwrite = safety.CreateText();
             // The settings file is read line by line in a fixed layout: wallpaper folder, schedule
             // code, "Random" or anything else for in order, the saved wallpaper index, then pairs
             // of component folder name and saved index. Every value read is echoed to Timer.bak so
@@ -116,6 +114,7 @@ namespace Theme_Changer
             {
                 SetSystemPowerState(null, POWER_STATE_ON, POWER_FORCE);
             }
+            k.Close();
 
             //Obtain Wallpapers stored on the device
             di = new DirectoryInfo(line);
@@ -130,10 +129,6 @@ namespace Theme_Changer
 		    int x = 0;
 		    if (order)
 		    {
-		       if (fiArr.Length == 0)
-		       {
-		           return;
-		       }
 		       // Files ending in ".cache" are skipped, so only the first x slots of NameOnly are
 		       // filled; files copies just those before sorting.
 		       String[] NameOnly = new String[fiArr.Length];
@@ -157,7 +152,8 @@ namespace Theme_Changer
 												 select s;
 				x=0;
                // A saved index past the end (after wallpapers were removed) wraps to the first
-               // file, as the last one does.
+               // file, as the last one does. Without a file (an empty folder, or only ".cache"
+               // files) the wallpaper stays as it is and the run goes on with the components.
                if (inputnumber >= files.Length)
                {
                    inputnumber = 0;
@@ -187,10 +183,13 @@ namespace Theme_Changer
 
                 // Both HTC Manila background values point to the source file, not to the copy
                 // under Windows.
-                k = Registry.CurrentUser.OpenSubKey("Software\\HTC\\Manila", true);
-                k.SetValue("CachedBackgroundPath", filename, RegistryValueKind.String);
-                k.SetValue("HomeBackgroundPath", filename, RegistryValueKind.String);
-                k.Close();
+                if (filename != "")
+                {
+                    k = Registry.CurrentUser.OpenSubKey("Software\\HTC\\Manila", true);
+                    k.SetValue("CachedBackgroundPath", filename, RegistryValueKind.String);
+                    k.SetValue("HomeBackgroundPath", filename, RegistryValueKind.String);
+                    k.Close();
+                }
                 tempwrite.WriteLine(Convert.ToString(inputnumber));
                 fiArr = null;
                 di = null;
@@ -200,14 +199,14 @@ namespace Theme_Changer
 		        folder = read.ReadLine();
 		        if (folder != null)
 		        {
-		            // Only the first component folder name is compared with "Wallpaper"; any other
-		            // name there marks the today screen for a refresh after copying.
-		            if (folder != "Wallpaper")
-		            {
-		                b = false;
-		            }
 		        do
 	                {
+                        // Any component folder other than "Wallpaper" marks the today screen for
+                        // a refresh after copying.
+                        if (folder != "Wallpaper")
+                        {
+                            b = false;
+                        }
                         //Obtain index of the next component
                         input = read.ReadLine();
                         tempwrite.WriteLine(folder);
@@ -222,9 +221,11 @@ namespace Theme_Changer
 	                    diArr = di.GetDirectories();
 	                    if (diArr.Length == 0)
 	                    {
-	                        // An empty component folder ends the run at once, skipping the
-	                        // Timer.ini rewrite and the next scheduling.
-	                        return;
+	                        // An empty component folder changes nothing; the run goes on with
+	                        // the next folder.
+	                        tempwrite.WriteLine("0");
+	                        folder = read.ReadLine();
+	                        continue;
 	                    }
 	                    // A saved index past the end (after item folders were removed) wraps to the
 	                    // first folder.
@@ -313,13 +314,13 @@ namespace Theme_Changer
             {
                 int number;
                 int l;
-                bool retry = true;
+                // Only a folder with a file that is not ".cache" is drawn from; else nothing changes.
+                bool retry = fiArr.Any(f => !f.Name.EndsWith(".cache"));
                 while (retry)
                 {
                     retry = false;
                     // Next(0, Length) picks 0 to Length-1; if the pick is a ".cache" file the loop
-                    // draws again. An empty folder makes Next return 0 and no file matches, so
-                    // nothing changes.
+                    // draws again.
                     number = g.Next(0, fiArr.Length);
 
                     l = 0;
@@ -356,12 +357,12 @@ namespace Theme_Changer
 		        folder = read.ReadLine();
 		        if (folder != null)
 		        {
-		            if (folder != "Wallpaper")
-		            {
-		                b = false;
-		            }
 		            do
 	                {
+                        if (folder != "Wallpaper")
+                        {
+                            b = false;
+                        }
                         //Skip the stored component index
                         read.ReadLine();
                         tempwrite.WriteLine(folder);
@@ -439,6 +440,7 @@ namespace Theme_Changer
                     path2 = installdir + "\\Settings\\v2.1\\22bb3b19_manila";
                     System.IO.File.Copy(path2, "Windows\\22bb3b19_manila", true);
                 }
+	            k2.Close();
 	            RegistryKey k3;
 				k3 = Registry.LocalMachine.OpenSubKey("Software\\Microsoft\\Today\\Items\\TouchFLO 3D", true);
 				// Disabling the today item and broadcasting WM_WININICHANGE, then enabling it and

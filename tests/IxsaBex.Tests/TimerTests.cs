@@ -34,9 +34,11 @@ namespace IxsaBex.Tests
             };
             using (Process run = Process.Start(start))
             {
-                string asked = run.StandardError.ReadToEnd();
-                run.WaitForExit();
-                return asked;
+                bool ended = run.WaitForExit(30000);
+                if (!ended)
+                    run.Kill();
+                Assert.True(ended, "Theme Changer hangs");
+                return run.StandardError.ReadToEnd();
             }
         }
 
@@ -128,6 +130,24 @@ namespace IxsaBex.Tests
             Assert.Equal("wb", File.ReadAllText("/Windows/HomeBackground.img"));
             Assert.Equal("analog", File.ReadAllText("/Windows/clock.png"));
             Assert.Equal(new[] { Wallpapers, "0", "Sequence", "0", "Clock", "1" }, Ini());
+        }
+
+        [Fact]
+        public void ThemeChangerWithOnlyCacheWallpapersKeepsTheWallpaperAndGoesOnInEitherOrder()
+        {
+            MakeThemes();
+            File.Delete(Phone.P("Wallpaper/a.img"));
+            File.Delete(Phone.P("Wallpaper/b.img"));
+            Phone.Write(Phone.P("Wallpaper/a.cache"), "cache");
+            foreach (string order in new[] { "Sequence", "Random" })
+            {
+                Phone.Write(Phone.P("Timer.ini"), Wallpapers + "\n0\n" + order + "\n0\nClock\n0\n");
+                File.Delete("/Windows/clock.png");
+
+                Assert.Contains("CeRunAppAtTime", RunThemeChanger());
+                Assert.Equal("\\Windows\\HomeBackground.img", Phone.Value(Registry.CurrentUser, "Software\\HTC\\Manila", "HomeBackgroundPath"));
+                Assert.True(File.Exists("/Windows/clock.png"));
+            }
         }
 
         [Fact]
