@@ -36,6 +36,7 @@ namespace IxsaBex {
                 Key0.SetValue("BaseHue", 1024, Microsoft.Win32.RegistryValueKind.DWord);
             }
 
+            Key0.Close();
             Key0 = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(
             "Software\\Microsoft\\Today\\Max", true
               );
@@ -47,6 +48,7 @@ namespace IxsaBex {
                 "Software\\Microsoft\\Today", true
                   );
                 Key0.CreateSubKey("Max");
+                Key0.Close();
                 Key0 = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(
                 "Software\\Microsoft\\Today\\Max", true
                   );
@@ -57,12 +59,14 @@ namespace IxsaBex {
             // error.
             for (int k = 0; k < 8; k++) {
                 if (k == 7) {
+                    Key0.Close();
                     Key0 = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(
                     "Software\\Microsoft\\Color", true
                         );
                 }
                 Key0.DeleteValue(colorname[k], false);
             }
+            Key0.Close();
             Key0 = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(
               "Software\\Microsoft\\Today\\Max", true
                 );
@@ -76,12 +80,14 @@ namespace IxsaBex {
                     Key0.SetValue(colorname[i], new byte[4] { p, q, r, 0x00 }, Microsoft.Win32.RegistryValueKind.Binary);
                 }
             }
+            Key0.Close();
             // Selecting "Max" as the skin is what makes readregistry load these colours on the
             // next start.
             Key0 = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(
             "Software\\Microsoft\\Today", true
               );
             Key0.SetValue("Skin", "Max", Microsoft.Win32.RegistryValueKind.String);
+            Key0.Close();
             Key0 = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(
             "Software\\Microsoft\\Color", true
               );
@@ -100,6 +106,7 @@ namespace IxsaBex {
             }
 
             // task bar
+            Key0.Close();
             Key0 = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(
             "Software\\HTC\\TaskManager", true
               );
@@ -168,7 +175,9 @@ namespace IxsaBex {
             }
             do {
                 HomeIcon = fs.ReadByte();
-                char c = Convert.ToChar(HomeIcon);
+                // End of file (-1) becomes a character that matches no label, so the scan ends at
+                // the loop's test.
+                char c = (char)HomeIcon;
                 str = Convert.ToString(c);
                 // The label is stored with two bytes per character. After the "M" match, each step
                 // skips one byte and keeps the next, which builds "MyText" from every other byte.
@@ -176,7 +185,7 @@ namespace IxsaBex {
                     for (int j = 0; j < 5; j++) {
                         fs.ReadByte();
                         HomeIcon = fs.ReadByte();
-                        c = Convert.ToChar(HomeIcon);
+                        c = (char)HomeIcon;
                         str += Convert.ToString(c);
                     }
                     if (str == "MyText") {
@@ -198,13 +207,13 @@ namespace IxsaBex {
                         for (int a = 0; a < 300; a++) {
                             fs.ReadByte();
                             HomeIcon = fs.ReadByte();
-                            c = Convert.ToChar(HomeIcon);
+                            c = (char)HomeIcon;
                             str = Convert.ToString(c);
                             if (str == "F") {
                                 for (int j = 0; j < 8; j++) {
                                     fs.ReadByte();
                                     HomeIcon = fs.ReadByte();
-                                    c = Convert.ToChar(HomeIcon);
+                                    c = (char)HomeIcon;
                                     str += Convert.ToString(c);
                                 }
                                 if (str == "Font Size") {
@@ -226,6 +235,8 @@ namespace IxsaBex {
                 }
             }
             while (HomeIcon != -1);
+            fs.Close();
+            MessageBox.Show("File cannot be updated.");
         }
 
         /// <summary>
@@ -257,13 +268,13 @@ namespace IxsaBex {
             }
             do {
                 HomeIcon = fs.ReadByte();
-                char c = Convert.ToChar(HomeIcon);
+                char c = (char)HomeIcon;
                 filenam = Convert.ToString(c);
                 if (filenam == "M") {
                     for (int j = 0; j < 5; j++) {
                         fs.ReadByte();
                         HomeIcon = fs.ReadByte();
-                        c = Convert.ToChar(HomeIcon);
+                        c = (char)HomeIcon;
                         filenam += Convert.ToString(c);
                     }
                     if (filenam == "MyText") {
@@ -276,7 +287,7 @@ namespace IxsaBex {
                         for (int k = 0; k < 20; k++) {
                             // Keeps the low byte of each two-byte character and skips the zero
                             // byte. Trim removes the padding added when writing.
-                            tempchar[k] = Convert.ToChar(fs.ReadByte());
+                            tempchar[k] = (char)fs.ReadByte();
                             fs.ReadByte();
                             filec += Convert.ToString(tempchar[k]);
                         }
@@ -286,13 +297,13 @@ namespace IxsaBex {
                         for (int a = 0; a < 300; a++) {
                             fs.ReadByte();
                             HomeIcon = fs.ReadByte();
-                            c = Convert.ToChar(HomeIcon);
+                            c = (char)HomeIcon;
                             filenam = Convert.ToString(c);
                             if (filenam == "F") {
                                 for (int j = 0; j < 8; j++) {
                                     fs.ReadByte();
                                     HomeIcon = fs.ReadByte();
-                                    c = Convert.ToChar(HomeIcon);
+                                    c = (char)HomeIcon;
                                     filenam += Convert.ToString(c);
                                 }
                                 if (filenam == "Font Size") {
@@ -314,6 +325,8 @@ namespace IxsaBex {
                 }
             }
             while (HomeIcon != -1);
+            fs.Close();
+            MessageBox.Show("File cannot be read.");
         }
 
         private void numericUpDown1_ValueChanged(object sender, System.EventArgs e) {
@@ -384,9 +397,10 @@ namespace IxsaBex {
         }
 
         private void startmenu_classic_CheckedChanged(object sender, EventArgs e) {
-            // setregistry disables both buttons when it fails and then sets Checked. This guard
-            // keeps that change from writing to the registry.
-            if (!startmenu_classic.Enabled) return;
+            // setregistry sets Checked while both buttons are disabled (for good when it fails).
+            // This guard keeps that change from writing to the registry. The button being
+            // unchecked by the switch does nothing either.
+            if (!startmenu_classic.Enabled || !startmenu_classic.Checked) return;
             RegistryKey Key5 = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(
                             "Software\\HTC\\EnlargeMenu", true
                                 );
@@ -404,7 +418,7 @@ namespace IxsaBex {
         }
 
         private void startmenu_custom_CheckedChanged(object sender, EventArgs e) {
-            if (!startmenu_custom.Enabled) return;
+            if (!startmenu_custom.Enabled || !startmenu_custom.Checked) return;
             RegistryKey Key5 = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(
               "Software\\HTC\\EnlargeMenu", true
                 );
@@ -433,6 +447,7 @@ namespace IxsaBex {
                 // anything changes them.
                 if ((int)Key5.GetValue("Firstime") == 1) {
                     Key5.SetValue("WM6.5path1", (string)Key6.GetValue("TaskBarThemeImage"), Microsoft.Win32.RegistryValueKind.String);
+                    Key6.Close();
                     Key6 = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(
                     @"Software\Microsoft\Today\SoftKeyBar", true
                         );
@@ -465,13 +480,18 @@ namespace IxsaBex {
                 );
             try {
                 int mystartmenu = (int)Key5.GetValue("EnableManilaStartMenu");
+                // Showing the stored style switches nothing: the first run below captures the
+                // phone's own file, not the style's.
+                startmenu_classic.Enabled = startmenu_custom.Enabled = false;
                 if (mystartmenu == 0) {
                     startmenu_classic.Checked = true;
                 } else {
                     startmenu_custom.Checked = true;
                 }
+                startmenu_classic.Enabled = startmenu_custom.Enabled = true;
 
                 // Firstfime
+                Key5.Close();
                 Key5 = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(
                 @"Software\Microsoft\Today\Max", true
                     );
@@ -495,6 +515,7 @@ namespace IxsaBex {
                     }
                     // Clearing Firstime means this block runs only once.
                     Key5.SetValue("Firstime", 0, Microsoft.Win32.RegistryValueKind.DWord);
+                    Key5.Close();
                     Key5 = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(
                     "Software\\HTC\\TaskManager", true
                       );
@@ -522,6 +543,7 @@ namespace IxsaBex {
              "Software\\Microsoft\\Today", true
              );
             string currentskin = System.Convert.ToString(Key2.GetValue("Skin"));
+            Key2.Close();
             if (currentskin != "Max") return;
             Key2 = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(
                 "Software\\Microsoft\\Today\\Max", false
@@ -529,12 +551,14 @@ namespace IxsaBex {
 
             for (int i = 0; i < 10; i++) {
                 if (i == 7) {
+                    Key2.Close();
                     Key2 = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(
                 "Software\\Microsoft\\Color\\", false
                 );
                 }
                 // Manila Task Bar
                 if (i > 7) {
+                    Key2.Close();
                     Key2 = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(
                         "Software\\HTC\\TaskManager\\", false
                         );
@@ -630,7 +654,7 @@ namespace IxsaBex {
             do {
                 HomeIcon = fs.ReadByte();
                 if (HomeIcon == -1) {
-                    return;
+                    break;
                 }
                 char c = Convert.ToChar(HomeIcon);
                 filenam = Convert.ToString(c);
@@ -638,7 +662,7 @@ namespace IxsaBex {
                     for (int j = 0; j < 8; j++) {
                         fs.ReadByte();
                         HomeIcon = fs.ReadByte();
-                        c = Convert.ToChar(HomeIcon);
+                        c = (char)HomeIcon;
                         filenam += Convert.ToString(c);
                     }
                     if (filenam == "Font Size") {
@@ -655,6 +679,7 @@ namespace IxsaBex {
                 }
             }
             while (HomeIcon != -1);
+            fs.Close();
         }
 
         /// <summary>
@@ -681,6 +706,7 @@ namespace IxsaBex {
 
             HomeIcon = fs.ReadByte();
             byte mybyte;
+            bool written = false;
             if (HomeIcon == -1) {
                 fs.Close();
                 MessageBox.Show("File cannot be read.");
@@ -690,9 +716,7 @@ namespace IxsaBex {
             do {
                 HomeIcon = fs.ReadByte();
                 if (HomeIcon == -1) {
-                    fs.Close();
-                    MessageBox.Show("Today Refresh to activate text color");
-                    return;
+                    break;
                 }
                 char c = Convert.ToChar(HomeIcon);
                 filenam = Convert.ToString(c);
@@ -700,7 +724,7 @@ namespace IxsaBex {
                     for (int j = 0; j < 8; j++) {
                         fs.ReadByte();
                         HomeIcon = fs.ReadByte();
-                        c = Convert.ToChar(HomeIcon);
+                        c = (char)HomeIcon;
                         filenam += Convert.ToString(c);
                     }
                     if (filenam == "Font Size") {
@@ -714,10 +738,14 @@ namespace IxsaBex {
                         fs.WriteByte(mybyte);
                         mybyte = Convert.ToByte(numericUpDown11.Value);
                         fs.WriteByte(mybyte);
+                        written = true;
                     }
                 }
             }
             while (HomeIcon != -1);
+            fs.Close();
+            // Without a "Font Size" label nothing was written.
+            MessageBox.Show(written ? "Today Refresh to activate text color" : "File cannot be updated.");
         }
 
         private void comboBox6_SelectedIndexChanged(object sender, System.EventArgs e) {
@@ -941,6 +969,7 @@ namespace IxsaBex {
             @"Software\HTC\Manila", false
                 );
             string wallpaper = Convert.ToString(Key5.GetValue("HomeBackgroundPath"));
+            Key5.Close();
             Key5 = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(
             @"Software\Microsoft\Today\Max", false
                 );
@@ -1025,6 +1054,7 @@ namespace IxsaBex {
             @"Software\Microsoft\Today\TaskBar", true
                 );
             Key6.SetValue("TaskBarThemeImage", (string)Key5.GetValue("WM6.5path1"), Microsoft.Win32.RegistryValueKind.String);
+            Key6.Close();
             Key6 = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(
             @"Software\Microsoft\Today\SoftKeyBar", true
                 );

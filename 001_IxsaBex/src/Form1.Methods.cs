@@ -56,6 +56,7 @@ namespace IxsaBex
             // startup.
             try { numericUpDown1.Value = (int)mykey.GetValue("BaseHue"); }
             catch { numericUpDown1.Value = 0; }
+            mykey.Close();
 
             // From here on the Max key and each of its values are assumed to exist; a missing key
             // or value throws and leaves the form half set up.
@@ -127,6 +128,7 @@ namespace IxsaBex
                 comboBox10.SelectedIndex = (int)mykey.GetValue("WM6.5flag1");
                 comboBox11.SelectedIndex = (int)mykey.GetValue("WM6.5flag2");
             }
+            mykey.Close();
 
             // Initialize Timer action path
             srcdir = rootpath + "\\Timer.ini";
@@ -426,7 +428,11 @@ namespace IxsaBex
                     // leave the bar short.
                     myprogress.Value += 1;
                 }
-                catch { }
+                catch
+                {
+                    MessageBox.Show(file.Name + " cannot be copied.", "Copy", MessageBoxButtons.OK,
+                        MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                }
 
             }
 
@@ -870,6 +876,7 @@ namespace IxsaBex
             // not caught here and fails at Convert.
             if (mystring == "")
             {
+                mysr.Close();
                 MessageBox.Show("List not build yet. Build a list first.");
                 return;
             }

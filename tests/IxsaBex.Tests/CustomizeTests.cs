@@ -44,7 +44,14 @@ namespace IxsaBex.Tests
                 Assert.Equal(wallpaper, Phone.Value(Registry.CurrentUser, "Software\\HTC\\Manila", "CachedBackgroundPath"));
 
                 editor.Click("myDeploy");
-                Assert.Equal(new[] { "Today Refresh to activate theme.", "No changes have been made." }, editor.Messages);
+
+                // A file that cannot be copied, here a locked one, is reported.
+                using (File.Open("/Windows/clock.png", FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+                {
+                    items.SelectedIndex = 1;
+                    editor.Click("myDeploy");
+                }
+                Assert.Equal(new[] { "Today Refresh to activate theme.", "No changes have been made.", "clock.png cannot be copied.", "Today Refresh to activate theme." }, editor.Messages);
             }
         }
 
@@ -181,9 +188,13 @@ namespace IxsaBex.Tests
             {
                 string phoneStyle = File.ReadAllText("/Windows/22bb3b19_manila");
                 File.WriteAllText(Phone.P("Settings/Custom/22bb3b19_manila"), "custom style");
+                File.WriteAllText(Phone.P("Settings/Classic/classic.png"), "classic icon");
 
                 editor.Get<RadioButton>("startmenu_custom").Checked = true;
+                File.Delete(Phone.P("Settings/Classic/classic.png"));
                 Assert.Equal("custom style", File.ReadAllText("/Windows/22bb3b19_manila"));
+                // The style that is left copies nothing.
+                Assert.False(File.Exists("/Windows/classic.png"));
                 Assert.Equal(1, Phone.Value(Registry.LocalMachine, "Software\\HTC\\EnlargeMenu", "EnableManilaStartMenu"));
                 Assert.Equal(1, Phone.Value(Registry.CurrentUser, "Software\\HTC\\Manila", "EnableStartMenu"));
 

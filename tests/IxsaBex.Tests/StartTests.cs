@@ -17,6 +17,7 @@ namespace IxsaBex.Tests
             Directory.CreateDirectory(Phone.P("Components/Clock/Digital"));
             Directory.CreateDirectory(Phone.P("Components/Clock/Analog"));
             Phone.SetValue(Registry.LocalMachine, "Software\\HTC\\EnlargeMenu", "EnableManilaStartMenu", 1);
+            string phoneFile = File.ReadAllText("/Windows/22bb3b19_manila");
 
             using (Editor editor = new Editor())
             {
@@ -25,7 +26,8 @@ namespace IxsaBex.Tests
                 Assert.Equal(new[] { "No Change", "Analog", "Digital" }, editor.Get<ListBox>("listBox1").Items.Cast<string>());
                 Assert.True(editor.Get<RadioButton>("startmenu_custom").Checked);
                 // The first run captures the phone's start menu file into the active style.
-                Assert.Equal(File.ReadAllText("/Windows/22bb3b19_manila"), File.ReadAllText(Phone.P("Settings/Custom/22bb3b19_manila")));
+                Assert.Equal(phoneFile, File.ReadAllText("/Windows/22bb3b19_manila"));
+                Assert.Equal(phoneFile, File.ReadAllText(Phone.P("Settings/Custom/22bb3b19_manila")));
                 Assert.Equal(0, Phone.Value(Registry.CurrentUser, "Software\\Microsoft\\Today\\Max", "Firstime"));
             }
         }

@@ -193,5 +193,22 @@ namespace IxsaBex.Tests
                 Assert.Equal(25, editor.Get<NumericUpDown>("numericUpDown8").Value);
             }
         }
+
+        [Fact]
+        public void TextAndFontsOnAFileWithoutTheirLabelsSaySoAndCloseTheFile()
+        {
+            Phone.Reset();
+            File.WriteAllBytes("/Windows/1c684cd8_manila", new byte[512]);
+            using (Editor editor = new Editor())
+            {
+                editor.Click("myPRead");
+                editor.Click("myPText");
+                editor.Click("myFontActivate");
+                Assert.Equal(new[] { "File cannot be read.", "File cannot be updated.", "File cannot be updated." }, editor.Messages);
+                using (File.Open("/Windows/1c684cd8_manila", FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+                {
+                }
+            }
+        }
     }
 }
