@@ -41,33 +41,31 @@ namespace Theme_Changer
 	    static void Main(string[] args)
 	    {
             //Obtain random number generator
-            Random g = new Random();
+            Random random = new Random();
 
             //Declare DirectoryInfo objects
             DirectoryInfo di;
             FileInfo[] fiArr;
             DirectoryInfo[] diArr;
             string folder;
-            bool order = false;
+            bool inOrder = false;
 
             //Declare temp file strings and get path of the executable
             string filename = "", tempfile = "";
-            Boolean b = true;
+            Boolean onlyWallpaper = true;
 
             //Declare Registry Key for writing to other programs
             RegistryKey k = null;
             string installdir;
-            string kpath;
-            kpath = "Software\\Microsoft\\Today\\Max";
-            string getFile = "";
+            string itemFolder = "";
             installdir = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
-            string path2 = installdir + "\\Timer.ini";
+            string timerPath = installdir + "\\Timer.ini";
             string pathsav = installdir + "\\Timer.bak";
 
             //Open files
-            FileInfo fi2 = new FileInfo(path2);
+            FileInfo timerFile = new FileInfo(timerPath);
             FileInfo safety = new FileInfo(pathsav);
-            if (!fi2.Exists)
+            if (!timerFile.Exists)
             {
                 return;
             }
@@ -77,11 +75,11 @@ namespace Theme_Changer
             // of component folder name and saved index. Every value read is echoed to Timer.bak so
             // the file can be rebuilt with updated indexes.
             StreamReader read;
-            read = new StreamReader(path2);
+            read = new StreamReader(timerPath);
 
             //Get first folder to change things
-            string line = read.ReadLine();
-            tempwrite.WriteLine(line);
+            string wallpaperFolder = read.ReadLine();
+            tempwrite.WriteLine(wallpaperFolder);
 
             //Get time to schedule theme change
             string time = read.ReadLine();
@@ -92,11 +90,11 @@ namespace Theme_Changer
             tempwrite.WriteLine(lineorder);
             if (lineorder == "Random")
             {
-                order = false;
+                inOrder = false;
             }
             else
             {
-                order = true;
+                inOrder = true;
             }
 
             //Read number of last wallpaper in folder
@@ -106,18 +104,18 @@ namespace Theme_Changer
             int inputnumber = Convert.ToInt16(input);
 
             //Check to see if home is waking up the phone
-            k = Registry.CurrentUser.OpenSubKey(kpath, true);
+            k = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Today\\Max", true);
             // The cast assumes "autowake" exists as a DWORD; a missing value gives null and the
             // cast throws.
-            int intreg = (int)k.GetValue("autowake");
-            if (intreg == 1)
+            int autowake = (int)k.GetValue("autowake");
+            if (autowake == 1)
             {
                 SetSystemPowerState(null, POWER_STATE_ON, POWER_FORCE);
             }
             k.Close();
 
             //Obtain Wallpapers stored on the device
-            di = new DirectoryInfo(line);
+            di = new DirectoryInfo(wallpaperFolder);
 
             if (!di.Exists)
             {
@@ -127,23 +125,23 @@ namespace Theme_Changer
 
 		    //Select the next wallpaper file
 		    int x = 0;
-		    if (order)
+		    if (inOrder)
 		    {
-		       // Files ending in ".cache" are skipped, so only the first x slots of NameOnly are
+		       // Files ending in ".cache" are skipped, so only the first x slots of notCached are
 		       // filled; files copies just those before sorting.
-		       String[] NameOnly = new String[fiArr.Length];
+		       String[] notCached = new String[fiArr.Length];
 		       foreach (FileInfo fi1 in fiArr)
 		       {
                     if (!fi1.Name.EndsWith(".cache"))
                     {
-		                NameOnly[x] = fi1.FullName;
+		                notCached[x] = fi1.FullName;
 		                x++;
                     }
 		       }
 			   string[] files = new String[x];
 			   for (int j = 0; j < x; j++)
 			   {
-				   files[j] = NameOnly[j];
+				   files[j] = notCached[j];
 			   }
 			   // Sorting by full path gives a stable order between runs, which is what makes the
 			   // saved index meaningful.
@@ -205,7 +203,7 @@ namespace Theme_Changer
                         // a refresh after copying.
                         if (folder != "Wallpaper")
                         {
-                            b = false;
+                            onlyWallpaper = false;
                         }
                         //Obtain index of the next component
                         input = read.ReadLine();
@@ -235,9 +233,9 @@ namespace Theme_Changer
 	                    }
 	                    String[] folderTemp = new String[diArr.Length];
 	                    int i = 0;
-	                    foreach (DirectoryInfo folders in diArr)
+	                    foreach (DirectoryInfo item in diArr)
 	                    {
-	                        folderTemp[i] = folders.FullName;
+	                        folderTemp[i] = item.FullName;
 	                        i++;
 	                    }
 
@@ -246,13 +244,13 @@ namespace Theme_Changer
 														    orderby s
 														    select s;
 
-	                    foreach (string folders in sortedFolders)
+	                    foreach (string path in sortedFolders)
 	                    {
 	                        // No break here, so every sorted folder is walked; the index is in range
 	                        // after the wrap above.
 	                        if (i == inputnumber)
 	                        {
-	                            getFile = folders;
+	                            itemFolder = path;
 	                        }
 				            i++;
 	                    }
@@ -269,7 +267,7 @@ namespace Theme_Changer
                         tempwrite.WriteLine(Convert.ToString(inputnumber));
 
 	                    //Open the exact folder
-                        di = new DirectoryInfo(getFile);
+                        di = new DirectoryInfo(itemFolder);
                         fiArr = di.GetFiles("*.*");
 
                         //Copy component files
@@ -321,7 +319,7 @@ namespace Theme_Changer
                     retry = false;
                     // Next(0, Length) picks 0 to Length-1; if the pick is a ".cache" file the loop
                     // draws again.
-                    number = g.Next(0, fiArr.Length);
+                    number = random.Next(0, fiArr.Length);
 
                     l = 0;
                     foreach (FileInfo fi1 in fiArr)
@@ -361,7 +359,7 @@ namespace Theme_Changer
 	                {
                         if (folder != "Wallpaper")
                         {
-                            b = false;
+                            onlyWallpaper = false;
                         }
                         //Skip the stored component index
                         read.ReadLine();
@@ -374,13 +372,13 @@ namespace Theme_Changer
 	                    diArr = di.GetDirectories();
 		                // An empty component folder gives 0 and no subfolder matches, so nothing
 		                // is copied for it.
-		                number = g.Next(0, diArr.Length);
+		                number = random.Next(0, diArr.Length);
 		                l = 0;
-		                foreach (DirectoryInfo folders in diArr)
+		                foreach (DirectoryInfo item in diArr)
 		                {
 		                    if (l == number)
 		                    {
-		                        fiArr = folders.GetFiles("*.*");
+		                        fiArr = item.GetFiles("*.*");
 
 		                        //Copy component files
 		                        foreach (FileInfo compFile in fiArr)
@@ -423,22 +421,21 @@ namespace Theme_Changer
 	        tempwrite.Close();
             // Timer.ini is replaced by deleting it and copying the backup over; CopyTo without
             // overwrite needs the original gone first.
-            fi2.Delete();
-            fi2 = null;
-            safety.CopyTo(path2);
+            timerFile.Delete();
+            timerFile = null;
+            safety.CopyTo(timerPath);
             safety.Delete();
 		             
             //Lets reset todayscreen for objects
-            if (!(b))
+            if (!onlyWallpaper)
             {
                 RegistryKey k2;
                 k2 = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Today\\Max", true);
                 // The cast assumes "v2.1" exists as a DWORD under the Today\Max key.
-                int intTS = (int)k2.GetValue("v2.1");
-                if (intTS == 1)
+                int v21 = (int)k2.GetValue("v2.1");
+                if (v21 == 1)
                 {
-                    path2 = installdir + "\\Settings\\v2.1\\22bb3b19_manila";
-                    System.IO.File.Copy(path2, "Windows\\22bb3b19_manila", true);
+                    File.Copy(installdir + "\\Settings\\v2.1\\22bb3b19_manila", "Windows\\22bb3b19_manila", true);
                 }
 	            k2.Close();
 	            RegistryKey k3;
@@ -454,7 +451,6 @@ namespace Theme_Changer
                 k3.Close();
             }
              //Schedule another instance of the program to run later
-            string program0;
             SystemTime st = new SystemTime();
             // Schedule codes 0 to 8 map to 1, 10 and 30 minutes and 1, 2, 4, 8, 12 and 24 hours.
             // Any other value leaves st all zero, which is passed to CeRunAppAtTime as is.
@@ -496,8 +492,7 @@ namespace Theme_Changer
             }
             // The executable name is fixed rather than taken from the running assembly, so a
             // renamed file is not rescheduled.
-            program0 = (installdir + "\\Theme Changer.exe");
-            CeRunAppAtTime(program0, ref st);
+            CeRunAppAtTime(installdir + "\\Theme Changer.exe", ref st);
 		}
 		[DllImport("coredll.dll", EntryPoint = "SetSystemPowerState")]
 		protected static extern uint SetSystemPowerState(string pwsSystemState, uint StateFlags, uint Options);
