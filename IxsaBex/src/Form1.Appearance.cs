@@ -15,9 +15,9 @@ namespace IxsaBex {
         /// not left at its old value. BaseHue and the taskbar values come after that.
         /// </summary>
         private void myTheme() {
-            byte p;
-            byte q;
-            byte r;
+            byte myred;
+            byte mygreen;
+            byte myblue;
 
             // Protect Saturation
             Microsoft.Win32.RegistryKey Key0 = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(
@@ -27,12 +27,12 @@ namespace IxsaBex {
             // order must match the themecolor rows and the list in readregistry.
             string[] colorname = new string[8] { "Color_TitleFlatCenter", "Color_SoftkeyFlatCenter", "Color_CaptionFlat", "Color_Highlight", "Color_CommandBarText_Highlight", "Color_CommandBarText", "Color_NavBarText_Highlight", "9" };
 
-            Int32 mysat = Convert.ToInt16(numericUpDown1.Value);
-            Int32 mysat1 = (Int32)Key0.GetValue("BaseHue");
+            Int32 myhue = Convert.ToInt16(numericUpDown1.Value);
+            Int32 storedhue = (Int32)Key0.GetValue("BaseHue");
             // When the chosen hue equals the stored one, BaseHue is first set to 1024. That way
             // the write further down always stores a value different from what is there at that
             // moment.
-            if (mysat == mysat1) {
+            if (myhue == storedhue) {
                 Key0.SetValue("BaseHue", 1024, Microsoft.Win32.RegistryValueKind.DWord);
             }
 
@@ -72,12 +72,12 @@ namespace IxsaBex {
                 );
             for (int i = 0; i < 7; i++) {
                 if (themecolor[i, 3] == 1) {
-                    p = Convert.ToByte(themecolor[i, 0]);
-                    q = Convert.ToByte(themecolor[i, 1]);
-                    r = Convert.ToByte(themecolor[i, 2]);
+                    myred = Convert.ToByte(themecolor[i, 0]);
+                    mygreen = Convert.ToByte(themecolor[i, 1]);
+                    myblue = Convert.ToByte(themecolor[i, 2]);
                     // Stored as four bytes: red, green, blue, then zero. readregistry reads back
                     // only the first three.
-                    Key0.SetValue(colorname[i], new byte[4] { p, q, r, 0x00 }, Microsoft.Win32.RegistryValueKind.Binary);
+                    Key0.SetValue(colorname[i], new byte[4] { myred, mygreen, myblue, 0x00 }, Microsoft.Win32.RegistryValueKind.Binary);
                 }
             }
             Key0.Close();
@@ -91,18 +91,18 @@ namespace IxsaBex {
             Key0 = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(
             "Software\\Microsoft\\Color", true
               );
-            mysat = Convert.ToInt16(numericUpDown1.Value);
-            Key0.SetValue("BaseHue", mysat, Microsoft.Win32.RegistryValueKind.DWord);
+            myhue = Convert.ToInt16(numericUpDown1.Value);
+            Key0.SetValue("BaseHue", myhue, Microsoft.Win32.RegistryValueKind.DWord);
             MessageBox.Show("Activated Successfully");
 
             // change title color
             if (themecolor[7, 3] == 1) {
-                p = Convert.ToByte(themecolor[7, 0]);
-                q = Convert.ToByte(themecolor[7, 1]);
-                r = Convert.ToByte(themecolor[7, 2]);
+                myred = Convert.ToByte(themecolor[7, 0]);
+                mygreen = Convert.ToByte(themecolor[7, 1]);
+                myblue = Convert.ToByte(themecolor[7, 2]);
                 // Key0 still points at LocalMachine Color here, so "9" is written to the same key
                 // that readregistry reads for index 7.
-                Key0.SetValue(colorname[7], new byte[4] { p, q, r, 0x00 }, Microsoft.Win32.RegistryValueKind.Binary);
+                Key0.SetValue(colorname[7], new byte[4] { myred, mygreen, myblue, 0x00 }, Microsoft.Win32.RegistryValueKind.Binary);
             }
 
             // task bar
@@ -134,7 +134,7 @@ namespace IxsaBex {
         /// </summary>
         private void myPText_Click(object sender, EventArgs e) {
             // Write My Selection
-            int HomeIcon;
+            int nextbyte;
             Stream fs;
 
             string manilafile = "\\Windows\\1c684cd8_manila";
@@ -162,30 +162,30 @@ namespace IxsaBex {
                 }
                 tbstr = spacestr + tbstr;
             }
-            char[] tempvar = tbstr.ToCharArray();
+            char[] titlechars = tbstr.ToCharArray();
             String str = "";
 
             try {
                 fs = System.IO.File.Open(manilafile, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite);
                 // The first byte is read and ignored before the scan starts.
-                HomeIcon = fs.ReadByte();
+                nextbyte = fs.ReadByte();
             } catch {
                 MessageBox.Show("File cannot be updated.");
                 return;
             }
             do {
-                HomeIcon = fs.ReadByte();
+                nextbyte = fs.ReadByte();
                 // End of file (-1) becomes a character that matches no label, so the scan ends at
                 // the loop's test.
-                char c = (char)HomeIcon;
+                char c = (char)nextbyte;
                 str = Convert.ToString(c);
                 // The label is stored with two bytes per character. After the "M" match, each step
                 // skips one byte and keeps the next, which builds "MyText" from every other byte.
                 if (str == "M") {
                     for (int j = 0; j < 5; j++) {
                         fs.ReadByte();
-                        HomeIcon = fs.ReadByte();
-                        c = (char)HomeIcon;
+                        nextbyte = fs.ReadByte();
+                        c = (char)nextbyte;
                         str += Convert.ToString(c);
                     }
                     if (str == "MyText") {
@@ -196,7 +196,7 @@ namespace IxsaBex {
                         for (int k = 0; k < 20; k++) {
                             // Each character is written as its low byte followed by 0x00. A
                             // character above 255 makes Convert.ToByte throw.
-                            byte tempchar = Convert.ToByte(tempvar[k]);
+                            byte tempchar = Convert.ToByte(titlechars[k]);
                             fs.WriteByte(tempchar);
                             fs.WriteByte(0x00);
                         }
@@ -206,14 +206,14 @@ namespace IxsaBex {
                         // font size
                         for (int a = 0; a < 300; a++) {
                             fs.ReadByte();
-                            HomeIcon = fs.ReadByte();
-                            c = (char)HomeIcon;
+                            nextbyte = fs.ReadByte();
+                            c = (char)nextbyte;
                             str = Convert.ToString(c);
                             if (str == "F") {
                                 for (int j = 0; j < 8; j++) {
                                     fs.ReadByte();
-                                    HomeIcon = fs.ReadByte();
-                                    c = (char)HomeIcon;
+                                    nextbyte = fs.ReadByte();
+                                    c = (char)nextbyte;
                                     str += Convert.ToString(c);
                                 }
                                 if (str == "Font Size") {
@@ -234,7 +234,7 @@ namespace IxsaBex {
 
                 }
             }
-            while (HomeIcon != -1);
+            while (nextbyte != -1);
             fs.Close();
             MessageBox.Show("File cannot be updated.");
         }
@@ -244,7 +244,7 @@ namespace IxsaBex {
         /// the two methods must change together.
         /// </summary>
         private void myPRead_Click(object sender, EventArgs e) {
-            int HomeIcon;
+            int nextbyte;
             Stream fs;
 
             string manilafile = "\\Windows\\1c684cd8_manila";
@@ -257,27 +257,27 @@ namespace IxsaBex {
                 return;
             }
 
-            string filenam;
+            string str;
 
             try {
                 fs = System.IO.File.Open(manilafile, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite);
-                HomeIcon = fs.ReadByte();
+                nextbyte = fs.ReadByte();
             } catch {
                 MessageBox.Show("File cannot be read.");
                 return;
             }
             do {
-                HomeIcon = fs.ReadByte();
-                char c = (char)HomeIcon;
-                filenam = Convert.ToString(c);
-                if (filenam == "M") {
+                nextbyte = fs.ReadByte();
+                char c = (char)nextbyte;
+                str = Convert.ToString(c);
+                if (str == "M") {
                     for (int j = 0; j < 5; j++) {
                         fs.ReadByte();
-                        HomeIcon = fs.ReadByte();
-                        c = (char)HomeIcon;
-                        filenam += Convert.ToString(c);
+                        nextbyte = fs.ReadByte();
+                        c = (char)nextbyte;
+                        str += Convert.ToString(c);
                     }
-                    if (filenam == "MyText") {
+                    if (str == "MyText") {
                         // skip
                         for (int k = 0; k < 211; k++) {
                             fs.ReadByte();
@@ -296,17 +296,17 @@ namespace IxsaBex {
                         // font size
                         for (int a = 0; a < 300; a++) {
                             fs.ReadByte();
-                            HomeIcon = fs.ReadByte();
-                            c = (char)HomeIcon;
-                            filenam = Convert.ToString(c);
-                            if (filenam == "F") {
+                            nextbyte = fs.ReadByte();
+                            c = (char)nextbyte;
+                            str = Convert.ToString(c);
+                            if (str == "F") {
                                 for (int j = 0; j < 8; j++) {
                                     fs.ReadByte();
-                                    HomeIcon = fs.ReadByte();
-                                    c = (char)HomeIcon;
-                                    filenam += Convert.ToString(c);
+                                    nextbyte = fs.ReadByte();
+                                    c = (char)nextbyte;
+                                    str += Convert.ToString(c);
                                 }
-                                if (filenam == "Font Size") {
+                                if (str == "Font Size") {
                                     // skip
                                     for (int k = 0; k < 15; k++) {
                                         fs.ReadByte();
@@ -324,7 +324,7 @@ namespace IxsaBex {
 
                 }
             }
-            while (HomeIcon != -1);
+            while (nextbyte != -1);
             fs.Close();
             MessageBox.Show("File cannot be read.");
         }
@@ -332,7 +332,7 @@ namespace IxsaBex {
         private void numericUpDown1_ValueChanged(object sender, System.EventArgs e) {
             // Maps the hue range 0 to 513 onto 0 to 460 pixels for the pointer. For example, 256
             // gives 460*256/513, about 229.5, and the cast truncates that to 229.
-            int movepoint = (int)((decimal)460 * (numericUpDown1.Value / 513));
+            int movepoint = (int)(460 * (numericUpDown1.Value / 513));
             myPointer.Location = new Point(movepoint, 146);
         }
 
@@ -495,8 +495,8 @@ namespace IxsaBex {
                 Key5 = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(
                 @"Software\Microsoft\Today\Max", true
                     );
-                int minit = (System.Convert.ToInt16(Key5.GetValue("Firstime")));
-                if (minit == 1) {
+                int firsttime = System.Convert.ToInt16(Key5.GetValue("Firstime"));
+                if (firsttime == 1) {
                     filename = rootpath + "\\Settings\\Registry.txt";
                     // Removes any leftover Registry.txt on the first run.
                     if (File.Exists(filename)) File.Delete(filename);
@@ -535,7 +535,7 @@ namespace IxsaBex {
         /// existing values are kept.
         /// </summary>
         private void readregistry() {
-            byte[] b1 = null;
+            byte[] colorbytes = null;
 
             string[] colorname = new string[10] { "Color_TitleFlatCenter", "Color_SoftkeyFlatCenter", "Color_CaptionFlat", "Color_Highlight", "Color_CommandBarText_Highlight", "Color_CommandBarText", "Color_NavBarText_Highlight", "9", "ManilaCustomHlUp", "ManilaCustomText" };
 
@@ -565,12 +565,12 @@ namespace IxsaBex {
                 }
 
                 if (i <= 7) {
-                    b1 = (byte[])Key2.GetValue(colorname[i]);
+                    colorbytes = (byte[])Key2.GetValue(colorname[i]);
 
                     // A missing value shows as white (255, 255, 255) with its flag cleared.
-                    if (b1 != null) {
+                    if (colorbytes != null) {
                         for (int j = 0; j < 3; j++) {
-                            themecolor[i, j] = b1[j];
+                            themecolor[i, j] = colorbytes[j];
                         }
                         themecolor[i, 3] = 1;
                     } else {
@@ -629,7 +629,7 @@ namespace IxsaBex {
         /// Size" label.
         /// </summary>
         private void myFontRead_Click(object sender, System.EventArgs e) {
-            int HomeIcon;
+            int nextbyte;
             Stream fs;
 
             string manilafile = "\\Windows\\1c684cd8_manila";
@@ -641,31 +641,31 @@ namespace IxsaBex {
                 MessageBox.Show("File cannot be read.");
                 return;
             }
-            string filenam = "";
+            string str = "";
 
             fs = System.IO.File.Open(manilafile, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite);
 
-            HomeIcon = fs.ReadByte();
-            if (HomeIcon == -1) {
+            nextbyte = fs.ReadByte();
+            if (nextbyte == -1) {
                 fs.Close();
                 MessageBox.Show("File cannot be read.");
                 return;
             }
             do {
-                HomeIcon = fs.ReadByte();
-                if (HomeIcon == -1) {
+                nextbyte = fs.ReadByte();
+                if (nextbyte == -1) {
                     break;
                 }
-                char c = Convert.ToChar(HomeIcon);
-                filenam = Convert.ToString(c);
-                if (filenam == "F") {
+                char c = Convert.ToChar(nextbyte);
+                str = Convert.ToString(c);
+                if (str == "F") {
                     for (int j = 0; j < 8; j++) {
                         fs.ReadByte();
-                        HomeIcon = fs.ReadByte();
-                        c = (char)HomeIcon;
-                        filenam += Convert.ToString(c);
+                        nextbyte = fs.ReadByte();
+                        c = (char)nextbyte;
+                        str += Convert.ToString(c);
                     }
-                    if (filenam == "Font Size") {
+                    if (str == "Font Size") {
                         // skip
                         for (int k = 0; k < 67; k++) {
                             fs.ReadByte();
@@ -678,7 +678,7 @@ namespace IxsaBex {
                     }
                 }
             }
-            while (HomeIcon != -1);
+            while (nextbyte != -1);
             fs.Close();
         }
 
@@ -687,7 +687,7 @@ namespace IxsaBex {
         /// scan then continues, and the message shows when end of file is reached.
         /// </summary>
         private void myFontActivate_Click(object sender, System.EventArgs e) {
-            int HomeIcon;
+            int nextbyte;
             Stream fs;
 
             string manilafile = "\\Windows\\1c684cd8_manila";
@@ -700,34 +700,34 @@ namespace IxsaBex {
                 return;
             }
 
-            string filenam = "";
+            string str = "";
 
             fs = System.IO.File.Open(manilafile, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite);
 
-            HomeIcon = fs.ReadByte();
+            nextbyte = fs.ReadByte();
             byte mybyte;
             bool written = false;
-            if (HomeIcon == -1) {
+            if (nextbyte == -1) {
                 fs.Close();
                 MessageBox.Show("File cannot be read.");
                 return;
             }
 
             do {
-                HomeIcon = fs.ReadByte();
-                if (HomeIcon == -1) {
+                nextbyte = fs.ReadByte();
+                if (nextbyte == -1) {
                     break;
                 }
-                char c = Convert.ToChar(HomeIcon);
-                filenam = Convert.ToString(c);
-                if (filenam == "F") {
+                char c = Convert.ToChar(nextbyte);
+                str = Convert.ToString(c);
+                if (str == "F") {
                     for (int j = 0; j < 8; j++) {
                         fs.ReadByte();
-                        HomeIcon = fs.ReadByte();
-                        c = (char)HomeIcon;
-                        filenam += Convert.ToString(c);
+                        nextbyte = fs.ReadByte();
+                        c = (char)nextbyte;
+                        str += Convert.ToString(c);
                     }
-                    if (filenam == "Font Size") {
+                    if (str == "Font Size") {
                         // skip
                         for (int k = 0; k < 67; k++) {
                             fs.ReadByte();
@@ -742,7 +742,7 @@ namespace IxsaBex {
                     }
                 }
             }
-            while (HomeIcon != -1);
+            while (nextbyte != -1);
             fs.Close();
             // Without a "Font Size" label nothing was written.
             MessageBox.Show(written ? "Today Refresh to activate text color" : "File cannot be updated.");
@@ -1073,13 +1073,13 @@ namespace IxsaBex {
             if (this.comboBox7.SelectedIndex != 0) {
                 mypath = this.programpath(@"\Windows\Start Menu\Programs", this.comboBox7.Text);
             }
-            string mykey = (this.comboBox6.SelectedIndex == 0) ? "HomeLSK" : "HomeRSK";
+            string myprefix = (this.comboBox6.SelectedIndex == 0) ? "HomeLSK" : "HomeRSK";
             RegistryKey Key2 = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(
               "Software\\HTC\\Manila", true
               );
-            Key2.SetValue(mykey + "Text", this.textBox6.Text, RegistryValueKind.String);
-            Key2.SetValue(mykey + "Arguments", this.textBox7.Text, RegistryValueKind.String);
-            Key2.SetValue(mykey + "Path", mypath, RegistryValueKind.String);
+            Key2.SetValue(myprefix + "Text", this.textBox6.Text, RegistryValueKind.String);
+            Key2.SetValue(myprefix + "Arguments", this.textBox7.Text, RegistryValueKind.String);
+            Key2.SetValue(myprefix + "Path", mypath, RegistryValueKind.String);
             Key2.Close();
 
             if (this.comboBox6.SelectedIndex == 0) {
