@@ -131,8 +131,7 @@ namespace IxsaBex
             mykey.Close();
 
             // Initialize Timer action path
-            srcdir = rootpath + "\\Timer.ini";
-            FileInfo myfile = new FileInfo(srcdir);
+            FileInfo myfile = new FileInfo(rootpath + "\\Timer.ini");
             // The first line of Timer.ini, when present, overrides the default wallpaper folder
             // set above.
             if (myfile.Exists)
@@ -159,16 +158,16 @@ namespace IxsaBex
             }
 
             // Refresh task
-            RegistryKey refreskkey = Registry.LocalMachine.OpenSubKey("Software\\Microsoft\\Today\\Items\\TouchFLO 3D", true);
+            RegistryKey refreshkey = Registry.LocalMachine.OpenSubKey("Software\\Microsoft\\Today\\Items\\TouchFLO 3D", true);
             // Toggling the Today item off and on, with a settings-change broadcast after each
             // step, makes the home screen reload; both broadcasts are needed so each state is
             // seen.
-            refreskkey.SetValue("Enabled", 0);
+            refreshkey.SetValue("Enabled", 0);
             // 0x001A is WM_SETTINGCHANGE sent to the desktop window.
             SendMessage(GetDesktopWindow(), 0x001A, 242, 0);
-            refreskkey.SetValue("Enabled", 1);
+            refreshkey.SetValue("Enabled", 1);
             SendMessage(GetDesktopWindow(), 0x001A, 242, 0);
-            refreskkey.Close();
+            refreshkey.Close();
         } // TR
 
         private void mySoftReset_Click(object sender, EventArgs e)
@@ -222,11 +221,11 @@ namespace IxsaBex
                         orderby f ascending
                         select (f);
 
-            foreach (var te in query)
+            foreach (var myname in query)
             {
-                this.comboBox1.Items.Add(te);
-                this.comboBox2.Items.Add(te);
-                this.comboBox4.Items.Add(te);
+                this.comboBox1.Items.Add(myname);
+                this.comboBox2.Items.Add(myname);
+                this.comboBox4.Items.Add(myname);
             }
             comboBox1.SelectedIndex = 0;
             comboBox2.SelectedIndex = 0;
@@ -237,9 +236,9 @@ namespace IxsaBex
         private void WM65comp_initialize(string srcdir)
         {
             // The album cache is removed on every start before the file list is built.
-            FileInfo myfile5 = new FileInfo(srcdir + "\\album.cache");
-            if (myfile5.Exists)
-                myfile5.Delete();
+            FileInfo mycache = new FileInfo(srcdir + "\\album.cache");
+            if (mycache.Exists)
+                mycache.Delete();
 
             comboBox12.Items.Clear();
 
@@ -250,24 +249,24 @@ namespace IxsaBex
             }
 
             DirectoryInfo myinfo = new DirectoryInfo(srcdir);
-            FileInfo[] myfile2 = myinfo.GetFiles();
-            if (myfile2.Length == 0)
+            FileInfo[] myfiles = myinfo.GetFiles();
+            if (myfiles.Length == 0)
                 return;
 
-            string[] mylist = new string[myfile2.Length];
-            int count2 = 0;
-            foreach (FileInfo mytemp in myfile2)
+            string[] mylist = new string[myfiles.Length];
+            int count = 0;
+            foreach (FileInfo mytemp in myfiles)
             {
-                mylist[count2] = mytemp.Name;
-                count2++;
+                mylist[count] = mytemp.Name;
+                count++;
             }
 
             var query = from f in mylist
                         orderby f ascending
                         select (f);
 
-            foreach (var te in query)
-                this.comboBox12.Items.Add(te);
+            foreach (var myname in query)
+                this.comboBox12.Items.Add(myname);
 
             RegistryKey mykey = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Today\\Max", true);
             // WM6.5flag6 must be a valid index into the sorted file list.
@@ -297,19 +296,19 @@ namespace IxsaBex
                 return;
 
             string[] mylist2 = new string[mydir.Length];
-            int count2 = 0;
+            int count = 0;
             foreach (DirectoryInfo mytemp in mydir)
             {
-                mylist2[count2] = mytemp.Name;
-                count2++;
+                mylist2[count] = mytemp.Name;
+                count++;
             }
 
             var query = from f in mylist2
                         orderby f ascending
                         select (f);
 
-            foreach (var te in query)
-                mylist.Items.Add(te);
+            foreach (var myname in query)
+                mylist.Items.Add(myname);
 
             // Restores the item last chosen for this Customize category; it assumes the folder still
             // has at least that many entries. The Taskbar list starts at "No Change".
@@ -336,19 +335,19 @@ namespace IxsaBex
                 return;
 
             string[] mylist2 = new string[mydir.Length];
-            int count2 = 0;
+            int count = 0;
             foreach (DirectoryInfo mytemp in mydir)
             {
-                mylist2[count2] = mytemp.Name;
-                count2++;
+                mylist2[count] = mytemp.Name;
+                count++;
             }
 
             var query = from f in mylist2
                         orderby f ascending
                         select (f);
 
-            foreach (var te in query)
-                this.comboBox3.Items.Add(te);
+            foreach (var myname in query)
+                this.comboBox3.Items.Add(myname);
 
             comboBox3.SelectedIndex = 0;
             textBox1.Text = "";
@@ -534,18 +533,18 @@ namespace IxsaBex
         {
             DirectoryInfo mydir = new DirectoryInfo("\\Windows\\");
             treeView1.Nodes.Add("Windows");
-            DirectoryInfo[] mydir2 = mydir.GetDirectories();
-            int count2 = 0;
-            foreach (DirectoryInfo tempdir in mydir2)
+            DirectoryInfo[] mydirs = mydir.GetDirectories();
+            int count = 0;
+            foreach (DirectoryInfo tempdir in mydirs)
             {
                 treeView1.Nodes[0].Nodes.Add(tempdir.Name);
                 // Nodes are paired with folders by position, so node and index must be added in
                 // the same order.
-                DirSearch(tempdir.FullName, treeView1.Nodes[0].Nodes[count2], true);
-                count2++;
+                DirSearch(tempdir.FullName, treeView1.Nodes[0].Nodes[count], true);
+                count++;
             }
 
-            mydir2 = null;
+            mydirs = null;
             mydir = null;
         } // DirRoot
 
@@ -559,13 +558,13 @@ namespace IxsaBex
             try { mydirs = mydir.GetDirectories(); }
             catch { return; }
 
-            int count2 = 0;
+            int count = 0;
             foreach (DirectoryInfo tempdir in mydirs)
             {
                 mynode.Nodes.Add(tempdir.Name);
                 if (recursive == true)
-                    DirSearch(tempdir.FullName, mynode.Nodes[count2], true);
-                count2++;
+                    DirSearch(tempdir.FullName, mynode.Nodes[count], true);
+                count++;
             }
 
             mydirs = null;
@@ -801,17 +800,17 @@ namespace IxsaBex
                 // open comps list to copy
                 string[] themelist = new string[1000];
                 int count = 0;
-                string mystring2 = null;
+                string myline = null;
                 StreamReader mylist = new StreamReader(rootpath + "\\Components\\" + comboBox2.Text + "\\List.txt");
                 do
                 {
-                    mystring2 = mylist.ReadLine();
-                    if (mystring2 != null)
+                    myline = mylist.ReadLine();
+                    if (myline != null)
                     {
-                        themelist[count] = mystring2;
+                        themelist[count] = myline;
                         count++;
                     }
-                } while (mystring2 != null);
+                } while (myline != null);
                 mylist.Close();
 
                 progressBar2.Value = 0;
@@ -820,10 +819,10 @@ namespace IxsaBex
                 {
                     // Each entry is a file name relative to the chosen source folder, for example
                     // "\Windows\" + "a.png".
-                    string themedir = srcdir + themelist[i];
+                    string themefile = srcdir + themelist[i];
                     string themetarget = destdir + themelist[i];
 
-                    FileInfo myfile = new FileInfo(themedir);
+                    FileInfo myfile = new FileInfo(themefile);
                     FileInfo targetfile = new FileInfo(themetarget);
 
                     if (targetfile.Exists == true)
@@ -863,8 +862,7 @@ namespace IxsaBex
 
         private void displayfile()
         {
-            string srcdir = rootpath + "\\Filelist.txt";
-            StreamReader mysr = new StreamReader(srcdir);
+            StreamReader mysr = new StreamReader(rootpath + "\\Filelist.txt");
             string mystring = "";
 
             // Message
@@ -899,22 +897,22 @@ namespace IxsaBex
                 mystring = mysr.ReadLine();
                 if (mystring != null)
                 {
-                    string[] mystr2 = mystring.Split(',');
+                    string[] mynames = mystring.Split(',');
 
                     // 0:manila; 1:png; 2:dll; 3:others
 
-                    for (int i = 1; i < mystr2.Length; i++)
+                    for (int i = 1; i < mynames.Length; i++)
                     {
-                        if (mystr2[i].EndsWith("manila"))
+                        if (mynames[i].EndsWith("manila"))
                         {
-                            treeView2.Nodes[0].Nodes.Add(mystr2[i]);
+                            treeView2.Nodes[0].Nodes.Add(mynames[i]);
                         }
-                        else if (mystr2[i].EndsWith("png"))
-                            treeView2.Nodes[1].Nodes.Add(mystr2[i]);
-                        else if (mystr2[i].EndsWith("dll"))
-                            treeView2.Nodes[2].Nodes.Add(mystr2[i]);
-                        else if (mystr2[i] != "")
-                            treeView2.Nodes[3].Nodes.Add(mystr2[i]);
+                        else if (mynames[i].EndsWith("png"))
+                            treeView2.Nodes[1].Nodes.Add(mynames[i]);
+                        else if (mynames[i].EndsWith("dll"))
+                            treeView2.Nodes[2].Nodes.Add(mynames[i]);
+                        else if (mynames[i] != "")
+                            treeView2.Nodes[3].Nodes.Add(mynames[i]);
                     }
 
                     progressBar3.Value += 1;
@@ -976,8 +974,8 @@ namespace IxsaBex
                             orderby f.Name ascending
                             select (f.Name);
 
-                foreach (var te in query)
-                    this.comboBox9.Items.Add(te);
+                foreach (var myname in query)
+                    this.comboBox9.Items.Add(myname);
             }
 
             if (comboBox9.Items.Count == 0)
